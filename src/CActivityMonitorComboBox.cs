@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using CEngineLib;
 
 namespace SecurityProxyGUI {
     public class CActivityMonitorComboBox : ComboBox {

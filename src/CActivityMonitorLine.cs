@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CEngineLib;
 using System.Drawing.Drawing2D;
 
 namespace SecurityProxyGUI {

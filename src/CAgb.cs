@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CEngineLib;
 using System.Drawing;
 using System.IO;
 using System.Text;

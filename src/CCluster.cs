@@ -9,7 +9,7 @@ namespace SecurityProxyGUI
 {
     public class CCluster : MyUserControl
     {
-        private CConfigFile_Validated.CfgCluster config = null;
+        private CConfigFile_Validated.CfgCluster config;
         private bool loading = true;
 
         int itemvalue = 0;

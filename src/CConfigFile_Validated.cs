@@ -1479,7 +1479,7 @@ namespace SecurityProxyGUI {
                 if (days != null && days.Count > 0)
                 {
                     foreach (int d in days)
-                        ret += CLanguage.Get((proxyText)(proxyText.ws_ptc_monday + d - 1)) + ",";
+                        ret += CLanguage.Get((proxyText)(proxyText.rep_a_week_monday + d - 1)) + ",";
 
                     ret = ret.TrimEnd(new[] { ',' });
                 }
@@ -3389,7 +3389,7 @@ namespace SecurityProxyGUI {
                         }
                         else
                         {
-                            o.item = s.Substring(0, s.IndexOf(" ") - 1);
+                            o.item = s.Substring(0, s.IndexOf(" "));
                             s = s.Substring(s.IndexOf(" ") + 1);
                         }
                     }
@@ -4841,7 +4841,7 @@ namespace SecurityProxyGUI {
             return rep;
         }
 
-        public void SET_Report(CfgReport rep, bool IsNew, string oldname)
+        public void SET_Report(CfgReport rep, bool IsNew = false, string oldname = "")
         {
             string sec = "REPORTS/" + rep.name + "/";
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CConfigFile_Validated;
+using static SecurityProxyGUI.CConfigFile_Validated;
 using GlacialComponents.Controls;
 
 namespace SecurityProxyGUI

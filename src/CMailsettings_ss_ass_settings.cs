@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CConfigFile_Validated;
+using static SecurityProxyGUI.CConfigFile_Validated;
 
 namespace SecurityProxyGUI
 {

@@ -631,7 +631,7 @@ namespace SecurityProxyGUI
 
 		private void mview_configfiles_Click(object sender, System.EventArgs e)
 		{
-			this.logfile =  new CLogfile(CRemoteManagerCommands.LogTypes.None, false);
+			this.logfile =  new CLogfile(CRemoteManagerCommands.LogTypes.Config, false);
 			bMainDropDown.Text = CLanguage.Get(proxyText.Menu_CV_Configfile);
 			this.changeMenue(this.logfile);
 			this.logfile.setRtbFocus();

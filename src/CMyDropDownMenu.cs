@@ -91,7 +91,7 @@ namespace SecurityProxyGUI
             base.OnResize(e);
         }
 
-        public void AddLabel(string Text, EventHandler EventHandle, string Name, CMyDropDownMenu SubMenu)
+        public void AddLabel(string Text, EventHandler EventHandle, string Name, CMyDropDownMenu SubMenu = null)
         {
             CMyDropDownMenuLabel _c = new CMyDropDownMenuLabel(this, Text, EventHandle, Name, SubMenu);
             // The width only grows. Existing items anchor Left|Right, so they stretch to the new

@@ -439,5 +439,10 @@ namespace SecurityProxyGUI
         /// </summary>
         public static readonly int WS_EX_LAYERED = 0x00080000;
         public static readonly int WS_EX_COMPOSITED = 0x02000000;
+
+        /// <summary>
+        /// Show commands for ShellExecuteA's nShowCmd.
+        /// </summary>
+        public enum ShowCommands { SW_SHOWNORMAL = 1 }
     }
 }

@@ -13,7 +13,7 @@ namespace SecurityProxyGUI
         /// <summary>
         /// Logtyps of GARDAREL Proxy.
         /// </summary>
-        public enum LogTypes { None, GLOBAL, PROXY, MAIL, UPDATE, ALERTS };
+        public enum LogTypes { Config, GLOBAL, PROXY, MAIL, UPDATE, ALERTS };
 
         /// <summary>
         /// Reference to the used TCPConnection object for this RMC-Commandset.

@@ -1,5 +1,4 @@
 using System;
-using ProxyConfig;
 #if WINDOWS
     using System.Windows.Forms;
     using System.ComponentModel;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SecurityProxyGUI.Language;
 
 namespace SecurityProxyGUI
 {
@@ -116,33 +115,33 @@ namespace SecurityProxyGUI
 			pbxLogo.BackgroundImageLayout = ImageLayout.Stretch;
 
 			// Service status
-			pbFTP.Image =		CProgram.ServicesPending.ftp	? CProgram.ProxyImages["pending"] :
+			pbFTP.Image =		(Image)(CProgram.ServicesPending.ftp	? CProgram.ProxyImages["pending"] :
 								cfgSv.ftp						? CProgram.ProxyImages["activ"] :
-																   CProgram.ProxyImages["inactiv"];
+																   CProgram.ProxyImages["inactiv"]);
 
-			pbHTTP.Image =		CProgram.ServicesPending.http	? CProgram.ProxyImages["pending"] :
+			pbHTTP.Image =		(Image)(CProgram.ServicesPending.http	? CProgram.ProxyImages["pending"] :
 								cfgSv.http						? CProgram.ProxyImages["activ"] :
-																   CProgram.ProxyImages["inactiv"];
+																   CProgram.ProxyImages["inactiv"]);
 
-			pbSMTP.Image =		CProgram.ServicesPending.smtp	? CProgram.ProxyImages["pending"] :
+			pbSMTP.Image =		(Image)(CProgram.ServicesPending.smtp	? CProgram.ProxyImages["pending"] :
 								cfgSv.smtp						? CProgram.ProxyImages["activ"] :
-																   CProgram.ProxyImages["inactiv"];
+																   CProgram.ProxyImages["inactiv"]);
 
-			pbSMTP_T.Image =	CProgram.ServicesPending.tsmtp	? CProgram.ProxyImages["pending"] :
+			pbSMTP_T.Image =	(Image)(CProgram.ServicesPending.tsmtp	? CProgram.ProxyImages["pending"] :
 								cfgSv.tsmtp						? CProgram.ProxyImages["activ"] :
-																   CProgram.ProxyImages["inactiv"];
+																   CProgram.ProxyImages["inactiv"]);
 		
-			pbPOP3.Image =		CProgram.ServicesPending.pop	? CProgram.ProxyImages["pending"] :
+			pbPOP3.Image =		(Image)(CProgram.ServicesPending.pop	? CProgram.ProxyImages["pending"] :
 								cfgSv.pop						? CProgram.ProxyImages["activ"] :
-																   CProgram.ProxyImages["inactiv"];
+																   CProgram.ProxyImages["inactiv"]);
 		
-			pbIMAP.Image =		CProgram.ServicesPending.imap	? CProgram.ProxyImages["pending"] :
+			pbIMAP.Image =		(Image)(CProgram.ServicesPending.imap	? CProgram.ProxyImages["pending"] :
 								cfgSv.imap						? CProgram.ProxyImages["activ"] :
-																   CProgram.ProxyImages["inactiv"];
+																   CProgram.ProxyImages["inactiv"]);
 
-			pbNNTP.Image =		CProgram.ServicesPending.nntp	? CProgram.ProxyImages["pending"] :
+			pbNNTP.Image =		(Image)(CProgram.ServicesPending.nntp	? CProgram.ProxyImages["pending"] :
 								cfgSv.nntp						? CProgram.ProxyImages["activ"] :
-																   CProgram.ProxyImages["inactiv"];
+																   CProgram.ProxyImages["inactiv"]);
 
 			// GET_Cluster writes any error text into err. That text is not read here; the cluster
 			// state comes only from cfgCL.enabled.
@@ -258,29 +257,29 @@ namespace SecurityProxyGUI
 				// depend only on the licence.
 				if (license.HasFeature("wifi") && !CProgram.GUIStatus.isDemo)
 				{
-					pbxWifiLogo.BackgroundImage = CProgram.ProxyImages["proxy_wifi"];
+					pbxWifiLogo.BackgroundImage = (Image)CProgram.ProxyImages["proxy_wifi"];
 				}
 				else
 				{
-					pbxWifiLogo.BackgroundImage = CProgram.ProxyImages["proxy_no_wifi"];
+					pbxWifiLogo.BackgroundImage = (Image)CProgram.ProxyImages["proxy_no_wifi"];
 				}
 
 				if (license.HasFeature("web"))
 				{
-					pbxWebLogo.BackgroundImage = CProgram.ProxyImages["proxy_web"];
+					pbxWebLogo.BackgroundImage = (Image)CProgram.ProxyImages["proxy_web"];
 				}
 				else
 				{
-					pbxWebLogo.BackgroundImage = CProgram.ProxyImages["proxy_no_web"];
+					pbxWebLogo.BackgroundImage = (Image)CProgram.ProxyImages["proxy_no_web"];
 				}
 
 				if (license.HasFeature("mail"))
 				{
-					pbxMailLogo.BackgroundImage = CProgram.ProxyImages["proxy_mail"];
+					pbxMailLogo.BackgroundImage = (Image)CProgram.ProxyImages["proxy_mail"];
 				}
 				else
 				{
-					pbxMailLogo.BackgroundImage = CProgram.ProxyImages["proxy_no_mail"];
+					pbxMailLogo.BackgroundImage = (Image)CProgram.ProxyImages["proxy_no_mail"];
 				}
 
 				CProgram.productName = "RALTANO gateway.security Configuration Center ";
@@ -295,13 +294,13 @@ namespace SecurityProxyGUI
 
 				// The generic logo is set only when there is no licence. When a licence exists,
 				// pbxLogo keeps whatever image it already had.
-				pbxLogo.BackgroundImage = CProgram.ProxyImages["proxy"];
+				pbxLogo.BackgroundImage = (Image)CProgram.ProxyImages["proxy"];
 				CProgram.productName = "RALTANO gateway.security Configuration Center ";
 				CProgram.ProductLogo = pbxLogo.BackgroundImage;
 
-				pbxWifiLogo.BackgroundImage = CProgram.ProxyImages["proxy_no_wifi"];
-				pbxWebLogo.BackgroundImage = CProgram.ProxyImages["proxy_no_web"];
-				pbxMailLogo.BackgroundImage = CProgram.ProxyImages["proxy_no_mail"];
+				pbxWifiLogo.BackgroundImage = (Image)CProgram.ProxyImages["proxy_no_wifi"];
+				pbxWebLogo.BackgroundImage = (Image)CProgram.ProxyImages["proxy_no_web"];
+				pbxMailLogo.BackgroundImage = (Image)CProgram.ProxyImages["proxy_no_mail"];
 				
 			}
 		}

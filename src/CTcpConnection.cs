@@ -342,7 +342,7 @@ namespace SecurityProxyGUI
                 writer.Close();
             }
         }
-        public bool sendLine(string line, bool logging)
+        public bool sendLine(string line, bool logging = true)
         {
             try
             {

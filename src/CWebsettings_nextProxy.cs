@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using GlacialComponents.Controls;
 using System.Drawing;
-using CConfigFile_Validated;
+using static SecurityProxyGUI.CConfigFile_Validated;
 
 namespace SecurityProxyGUI
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing; 
 using System.IO; 
 using System.Windows.Forms; 
-using SYNEDOR.CMS.VPLUSGUI.Config;
 namespace SecurityProxyGUI.ContentPages {
 	/// <summary>
 	/// Settings page for the landing page globals and the data collector export. Edits are written

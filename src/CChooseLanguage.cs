@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace SecurityProxyGUI
+{
+    public partial class CChooseLanguage : Form
+    {
+        public CChooseLanguage()
+        {
+            InitializeComponent();
+        }
+    }
+}

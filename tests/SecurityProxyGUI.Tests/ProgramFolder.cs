@@ -1,0 +1,28 @@
+using System;
+using System.IO;
+using SecurityProxyGUI;
+
+namespace SecurityProxyGUI.Tests
+{
+    /// <summary>
+    /// Runs the tests from the program's own folder, as the start does, so that "..\image" and
+    /// "..\conf" resolve, and loads the texts as CProgram.Main does.
+    /// </summary>
+    public static class ProgramFolder
+    {
+        private static bool done;
+
+        public static void Enter()
+        {
+            if (done)
+                return;
+            string dir = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir, "SecurityProxyGUI.csproj")))
+                dir = Path.GetDirectoryName(dir);
+            Directory.SetCurrentDirectory(Path.Combine(dir, "bin"));
+            string language;
+            CLanguage.LoadGuiLanguage(out language);
+            done = true;
+        }
+    }
+}

@@ -407,6 +407,8 @@ namespace SecurityProxyGUI
 
         private void tvwebsettings_AfterCollapse(object sender, TreeViewEventArgs e)
         {
+            // Mono raises collapse events while loadScreen clears the tree.
+            if (tvwebsettings.Nodes.Count < 5) return;
             if (e.Node == tvwebsettings.Nodes[3])
             {
                 e.Node.ImageKey = e.Node.SelectedImageKey = "strich";

@@ -30,8 +30,8 @@ namespace ProxyServerStub
         private int infoStoreCount = 1;
         private bool restartRequired;
         private DateTime updateRunningUntil = DateTime.MinValue;
-        private int connections;
         private int commands;
+        private int commandsAtLastStats;
 
         public int Port { get; private set; }
 
@@ -89,7 +89,6 @@ namespace ProxyServerStub
                 lock (sync)
                 {
                     clients.Add(client);
-                    connections++;
                 }
                 new Thread(() => Serve(client)) { IsBackground = true }.Start();
             }
@@ -330,8 +329,12 @@ namespace ProxyServerStub
 
             if (cmd == "STATS")
             {
+                // Open management connections and the commands since the last STATS.
                 lock (sync)
-                    ReplyLines(s, "212 statistics follow", new[] { "connections http=" + connections, "commands http=" + commands });
+                {
+                    ReplyLines(s, "212 statistics follow", new[] { "connections http=" + clients.Count, "commands http=" + (commands - commandsAtLastStats) });
+                    commandsAtLastStats = commands;
+                }
                 return true;
             }
             if (cmd == "SUPPORTZIP")

@@ -63,15 +63,17 @@ namespace SecurityProxyGUI
         protected override void OnMouseDown(MouseEventArgs e)
         {
             dragging = Math.Abs(e.X - ToX(regular)) <= Math.Abs(e.X - ToX(spam)) ? 0 : 1;
-            // When both handles stand together, dragging to the right takes the spam handle.
-            if (regular == spam && e.X > ToX(spam))
-                dragging = 1;
+            // When both handles stand together, the direction of the drag decides.
+            if (regular == spam)
+                dragging = 2;
             base.OnMouseDown(e);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            if (dragging >= 0)
+            if (dragging == 2 && e.X != ToX(spam))
+                dragging = e.X > ToX(spam) ? 1 : 0;
+            if (dragging == 0 || dragging == 1)
             {
                 float value = ToValue(e.X);
                 if (dragging == 0)

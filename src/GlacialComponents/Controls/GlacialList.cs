@@ -291,6 +291,7 @@ namespace GlacialComponents.Controls
         private VScrollBar vscroll = new VScrollBar();
         private HScrollBar hscroll = new HScrollBar();
         private int lastClicked = -1;
+        private int resizing = -1;
 
         public GlacialList()
         {
@@ -580,9 +581,49 @@ namespace GlacialComponents.Controls
             ResizeAllColumns();
         }
 
+        /// <summary>
+        /// The column whose right border is at x in the header, -1 when there is none.
+        /// </summary>
+        private int ColumnBorderAt(int x, int y)
+        {
+            if (!AllowColumnResize || y >= HeaderSize)
+                return -1;
+            int right = -hscroll.Value;
+            for (int c = 0; c < Columns.Count; c++)
+            {
+                right += Columns[c].Width;
+                if (Math.Abs(x - right) <= 3)
+                    return c;
+            }
+            return -1;
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            if (resizing >= 0)
+            {
+                int left = -hscroll.Value;
+                for (int c = 0; c < resizing; c++)
+                    left += Columns[c].Width;
+                Columns[resizing].Width = Math.Max(10, e.X - left);
+                Columns[resizing].FixedWidth = true;
+                LayoutCells();
+                Invalidate();
+            }
+            Cursor = resizing >= 0 || ColumnBorderAt(e.X, e.Y) >= 0 ? Cursors.VSplit : Cursors.Default;
+            base.OnMouseMove(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            resizing = -1;
+            base.OnMouseUp(e);
+        }
+
         protected override void OnMouseDown(MouseEventArgs e)
         {
             Focus();
+            resizing = ColumnBorderAt(e.X, e.Y);
             int index = RowAt(e.Y);
             if (index != -1 && (e.Button == MouseButtons.Left || !Items[index].Selected))
                 ClickRow(index, Control.ModifierKeys);

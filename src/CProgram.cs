@@ -167,9 +167,9 @@ namespace SecurityProxyGUI
             // set working directory to exe-file path
             System.IO.Directory.SetCurrentDirectory(Application.StartupPath);
             MainPath = Application.StartupPath;
-            // Keeps everything up to and including the last backslash, so "C:\app\bin" gives
+            // Keeps everything up to and including the last separator, so "C:\app\bin" gives
             // "C:\app\", the parent folder with a trailing separator.
-            MainPath = MainPath.Substring(0, MainPath.LastIndexOf("\\") + 1);
+            MainPath = MainPath.Substring(0, MainPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
             // read product version
             if (File.Exists(VersionGuiFile)) {

@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ProxyServerStub;
+using Xunit;
+
+namespace SecurityProxyGUI.Tests
+{
+    /// <summary>
+    /// The main window's dialogs against the stand-in, as CMainForm and the user pages open them.
+    /// </summary>
+    public class DialogTests : IDisposable
+    {
+        private readonly StubServer server;
+        private readonly string folder;
+
+        public DialogTests()
+        {
+            ProgramFolder.Enter();
+            folder = Path.Combine(Path.GetTempPath(), "stub-" + Guid.NewGuid().ToString("N"));
+            server = new StubServer(0, folder);
+            server.Start();
+            CProgram.GUIStatus.isDemo = false;
+            CProgram.server = "127.0.0.1:" + server.Port;
+            CProgram.remotemanager = new CRemoteManagerCommands();
+            CProgram.licensemanager = new LicenseManager();
+            CProgram.newconfig = new CConfigFile_Validated();
+            CProgram.infoStore = new CConfigFile();
+            CProgram.user = "root";
+            CProgram.password = "secret";
+            using (CLoad load = new CLoad(0))
+                Assert.Null(load.Connect(false) ?? load.ReadServerData());
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void PasswordsThatDifferAreRefusedAndAnEqualPairIsSent()
+        {
+            using (CPassword dialog = new CPassword("root"))
+            {
+                Assert.Equal(CLanguage.Get(proxyText.m_err_wrongpw), dialog.SetPassword("new one", "new 0ne"));
+                Assert.Equal(CLanguage.Get(proxyText.m_err_notenougharguments), dialog.SetPassword("", ""));
+                Assert.Null(dialog.SetPassword("new one", "new one"));
+            }
+            Assert.Contains("root new one", File.ReadAllLines(Path.Combine(folder, "passwd")));
+
+            CProgram.password = "new one";
+            using (CLoad load = new CLoad(0))
+                Assert.Null(load.Connect(false));
+        }
+
+        [Fact]
+        public void TheLicenceListIsFilledFromTheServerAndChangesAreRefused()
+        {
+            File.WriteAllLines(Path.Combine(folder, "licenses.conf"), new[] {
+                "OLD {", "DESCRIPTION = expired test entry", "OWNER = test", "ENDDATE = 2020-01-01",
+                "SERIAL = 0001", "VALID = no", "USERCOUNT = 5", "FEATURES = web,mail", "}" });
+            using (CLicense dialog = new CLicense())
+            {
+                ListView list = dialog.Controls.OfType<ListView>().Single();
+                Assert.Single(list.Items);
+                Assert.Equal(new[] { "expired test entry", "test", "2020-01-01", "0001", CLanguage.Get(proxyText.lic_LicExpired), "5", "web, mail" },
+                    list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray());
+            }
+            Assert.Equal(RMC_ReturnCodes.RC_ERR, CProgram.remotemanager.LicenseClean().code);
+        }
+
+        [Fact]
+        public void TheClosingDialogAnswersAsCMainFormReadsIt()
+        {
+            using (CClosingDialog dialog = new CClosingDialog())
+            {
+                dialog.Show();
+                Button[] buttons = dialog.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().ToArray();
+                Assert.Equal(DialogResult.OK, buttons.Single(b => b.Text == CLanguage.Get(proxyText.saverestart)).DialogResult);
+                Assert.Equal(DialogResult.Yes, buttons.Single(b => b.Text == CLanguage.Get(proxyText.Save)).DialogResult);
+                Assert.Equal(DialogResult.Cancel, buttons.Single(b => b.Text == CLanguage.Get(proxyText.Cancel)).DialogResult);
+                Assert.Equal(DialogResult.No, buttons.Single(b => b.Text == CLanguage.Get(proxyText.Menu_F_DiscardChanges)).DialogResult);
+            }
+        }
+    }
+}

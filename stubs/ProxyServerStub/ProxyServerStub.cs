@@ -371,7 +371,17 @@ namespace ProxyServerStub
                     break;
                 case "WRITE TEMPLATE":
                     Reply(s, "212 send the template");
-                    File.WriteAllLines(StateFile("templates", "custom", Path.GetFileName(w[2])), ReceiveLines(s, true));
+                    List<string> page = ReceiveLines(s, true);
+                    // The GUI ends each page with a line break, which arrives as an empty last line.
+                    if (page.Count > 0 && page[page.Count - 1] == "")
+                        page.RemoveAt(page.Count - 1);
+                    string name = Path.GetFileName(w[2]);
+                    string defaultPage = StateFile("templates", name);
+                    // A page equal to the default one is no custom page.
+                    if (File.Exists(defaultPage) && File.ReadAllLines(defaultPage).SequenceEqual(page))
+                        File.Delete(StateFile("templates", "custom", name));
+                    else
+                        File.WriteAllLines(StateFile("templates", "custom", name), page);
                     Log("GLOBAL", "response page " + w[2] + " saved by " + s.User);
                     Reply(s, "200 template saved");
                     break;

@@ -20,8 +20,10 @@ namespace SecurityProxyGUI.Tests
             while (!File.Exists(Path.Combine(dir, "SecurityProxyGUI.csproj")))
                 dir = Path.GetDirectoryName(dir);
             Directory.SetCurrentDirectory(Path.Combine(dir, "bin"));
-            string language;
-            CLanguage.LoadGuiLanguage(out language);
+            CLanguage.LoadGuiLanguage(out CProgram.language);
+            // The images as CProgram.Main loads them.
+            CProgram.ProxyImages = (System.Collections.Hashtable)typeof(CProgram).GetMethod("getImageList",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { CProgram.MY_APPTYPE });
             done = true;
         }
     }

@@ -1,0 +1,91 @@
+using System;
+using System.Linq;
+using System.IO;
+using ProxyServerStub;
+using Xunit;
+
+namespace SecurityProxyGUI.Tests
+{
+    /// <summary>
+    /// The mail and reporting dialogs, as the route and report pages open them.
+    /// </summary>
+    public class ReportingTests
+    {
+        public ReportingTests()
+        {
+            ProgramFolder.Enter();
+        }
+
+        [Fact]
+        public void ListDialogsRefuseBadAddressesAndDomains()
+        {
+            CProgram.GUIStatus.isDemo = true;
+            CProgram.newconfig = new CConfigFile_Validated();
+            using (CSMTPRouts_List routes = new CSMTPRouts_List(null, "@known.example"))
+            {
+                Assert.Equal(CLanguage.Get(proxyText.m_err_nodomainmail), routes.AddEntry("example.org"));
+                Assert.Equal(CLanguage.Get(proxyText.m_err_doubleitem), routes.AddEntry("@Known.example"));
+                Assert.Null(routes.AddEntry("postmaster@example.org"));
+            }
+            using (CAutoReporting_Email_List mails = new CAutoReporting_Email_List(null, ""))
+            {
+                Assert.Equal(CLanguage.Get(proxyText.m_err_nomail), mails.AddEntry("@example.org"));
+                Assert.Null(mails.AddEntry("boss@example.org"));
+            }
+        }
+
+        [Fact]
+        public void ATemplateBecomesAReport()
+        {
+            CConfigFile_StdReports templates = new CConfigFile_StdReports();
+            Assert.Contains("HTTP top users", templates.StdReports);
+            Assert.Contains("SMTP overview", templates.StdReports);
+
+            CConfigFile_Validated config = new CConfigFile_Validated();
+            config.SET_ReportFromTemplate("top", templates.GetTemplate("HTTP top users"));
+            string wrong = "";
+            CConfigFile_Validated.CfgReport report = config.GET_Report(ref wrong, "top");
+            Assert.Equal("", wrong);
+            Assert.Equal(CConfigFile_Validated.ConfigReportData.Types.http, report.type);
+            Assert.Equal(CConfigFile_Validated.ConfigReportData.HTTPGroups.top_srcip, report.httpfilter.group.group);
+            Assert.Equal(10, report.httpfilter.group.top);
+            Assert.Equal(4, report.httpfilter.time.timelast);
+            Assert.Equal(new[] { "top" }, config.GET_ReportList().ToArray());
+        }
+
+        [Fact]
+        public void TheReportingWindowCreatesAReportOnTheServer()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "stub-" + Guid.NewGuid().ToString("N"));
+            StubServer server = new StubServer(0, folder);
+            server.Start();
+            try
+            {
+                CProgram.GUIStatus.isDemo = false;
+                CProgram.mainform = null;
+                CProgram.server = "127.0.0.1:" + server.Port;
+                CProgram.user = "root";
+                CProgram.password = "secret";
+                CConfigFile_StdReports templates = new CConfigFile_StdReports();
+                File.AppendAllLines(Path.Combine(folder, "config.conf"), new[] { "REPORTS {", "smtp1 {" }
+                    .Concat(templates.GetTemplate("SMTP overview")).Concat(new[] { "}", "}" }));
+
+                string result = Path.GetTempFileName();
+                using (CReporting reporting = new CReporting())
+                {
+                    Assert.NotEqual(System.Windows.Forms.DialogResult.Cancel, reporting.DialogResult);
+                    Assert.Null(reporting.CreateReport("smtp1", result));
+                    Assert.NotNull(reporting.CreateReport("missing", result + ".missing"));
+                }
+                Assert.Equal(new[] { "report smtp1 (SMTP)", "2026-12-02 2" }, File.ReadAllLines(result));
+                File.Delete(result);
+                File.Delete(result + ".missing");
+            }
+            finally
+            {
+                server.Stop();
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}

@@ -57,22 +57,23 @@ public partial class CCreateReport : MyUserControl
     private void CCreateReport_Load(object sender, EventArgs e)
     {
         // The control stays hidden while pages are added and data loaded, so partly built content
-        // is not shown.
+        // is not shown. The panel's size is read through Size: Mono's panel Width and Height are
+        // 0 while it is hidden.
         Hide();
 
         //start
         PageGlobal.Visible = false;
         PageGlobal.Anchor = AnchorStyles.None;
-        PageGlobal.Width = splitContainer1.Panel2.Width;
-        PageGlobal.Height = splitContainer1.Panel2.Height;
+        PageGlobal.Width = splitContainer1.Panel2.Size.Width;
+        PageGlobal.Height = splitContainer1.Panel2.Size.Height;
         this.splitContainer1.Panel2.Controls.Add(this.PageGlobal);
 
         PageAuto.Visible = false;
         // The auto page is anchored on all sides to resize with the panel, while the global page
         // keeps its size.
         PageAuto.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left | AnchorStyles.Right;
-        PageAuto.Width = splitContainer1.Panel2.Width;
-        PageAuto.Height = splitContainer1.Panel2.Height;
+        PageAuto.Width = splitContainer1.Panel2.Size.Width;
+        PageAuto.Height = splitContainer1.Panel2.Size.Height;
         splitContainer1.Panel2.Controls.Add(PageAuto);
 
         loadScreen();

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using ProxyServerStub;
 using Xunit;
 
 namespace SecurityProxyGUI.Tests
@@ -12,31 +11,17 @@ namespace SecurityProxyGUI.Tests
     /// </summary>
     public class DialogTests : IDisposable
     {
-        private readonly StubServer server;
-        private readonly string folder;
+        private readonly StandIn standIn = new StandIn();
 
         public DialogTests()
         {
-            ProgramFolder.Enter();
-            folder = Path.Combine(Path.GetTempPath(), "stub-" + Guid.NewGuid().ToString("N"));
-            server = new StubServer(0, folder);
-            server.Start();
-            CProgram.GUIStatus.isDemo = false;
-            CProgram.server = "127.0.0.1:" + server.Port;
-            CProgram.remotemanager = new CRemoteManagerCommands();
-            CProgram.licensemanager = new LicenseManager();
-            CProgram.newconfig = new CConfigFile_Validated();
-            CProgram.infoStore = new CConfigFile();
-            CProgram.user = "root";
-            CProgram.password = "secret";
             using (CLoad load = new CLoad(0))
                 Assert.Null(load.Connect(false) ?? load.ReadServerData());
         }
 
         public void Dispose()
         {
-            server.Stop();
-            Directory.Delete(folder, true);
+            standIn.Dispose();
         }
 
         [Fact]
@@ -48,7 +33,7 @@ namespace SecurityProxyGUI.Tests
                 Assert.Equal(CLanguage.Get(proxyText.m_err_notenougharguments), dialog.SetPassword("", ""));
                 Assert.Null(dialog.SetPassword("new one", "new one"));
             }
-            Assert.Contains("root new one", File.ReadAllLines(Path.Combine(folder, "passwd")));
+            Assert.Contains("root new one", File.ReadAllLines(Path.Combine(standIn.Folder, "passwd")));
 
             CProgram.password = "new one";
             using (CLoad load = new CLoad(0))
@@ -58,7 +43,7 @@ namespace SecurityProxyGUI.Tests
         [Fact]
         public void TheLicenceListIsFilledFromTheServerAndChangesAreRefused()
         {
-            File.WriteAllLines(Path.Combine(folder, "licenses.conf"), new[] {
+            File.WriteAllLines(Path.Combine(standIn.Folder, "licenses.conf"), new[] {
                 "OLD {", "DESCRIPTION = expired test entry", "OWNER = test", "ENDDATE = 2020-01-01",
                 "SERIAL = 0001", "VALID = no", "USERCOUNT = 5", "FEATURES = web,mail", "}" });
             using (CLicense dialog = new CLicense())

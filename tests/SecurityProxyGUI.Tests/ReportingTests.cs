@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.IO;
-using ProxyServerStub;
 using Xunit;
 
 namespace SecurityProxyGUI.Tests
@@ -56,18 +55,10 @@ namespace SecurityProxyGUI.Tests
         [Fact]
         public void TheReportingWindowCreatesAReportOnTheServer()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "stub-" + Guid.NewGuid().ToString("N"));
-            StubServer server = new StubServer(0, folder);
-            server.Start();
-            try
+            using (StandIn standIn = new StandIn())
             {
-                CProgram.GUIStatus.isDemo = false;
-                CProgram.mainform = null;
-                CProgram.server = "127.0.0.1:" + server.Port;
-                CProgram.user = "root";
-                CProgram.password = "secret";
                 CConfigFile_StdReports templates = new CConfigFile_StdReports();
-                File.AppendAllLines(Path.Combine(folder, "config.conf"), new[] { "REPORTS {", "smtp1 {" }
+                File.AppendAllLines(Path.Combine(standIn.Folder, "config.conf"), new[] { "REPORTS {", "smtp1 {" }
                     .Concat(templates.GetTemplate("SMTP overview")).Concat(new[] { "}", "}" }));
 
                 string result = Path.GetTempFileName();
@@ -80,11 +71,6 @@ namespace SecurityProxyGUI.Tests
                 Assert.Equal(new[] { "report smtp1 (SMTP)", "2026-12-02 2" }, File.ReadAllLines(result));
                 File.Delete(result);
                 File.Delete(result + ".missing");
-            }
-            finally
-            {
-                server.Stop();
-                Directory.Delete(folder, true);
             }
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using ProxyServerStub;
 using Xunit;
 
 namespace SecurityProxyGUI.Tests
@@ -12,30 +11,11 @@ namespace SecurityProxyGUI.Tests
     /// </summary>
     public class ServerTests : IDisposable
     {
-        private readonly StubServer server;
-        private readonly string folder;
-
-        public ServerTests()
-        {
-            ProgramFolder.Enter();
-            folder = Path.Combine(Path.GetTempPath(), "stub-" + Guid.NewGuid().ToString("N"));
-            server = new StubServer(0, folder);
-            server.Start();
-            CProgram.GUIStatus.isDemo = false;
-            CProgram.server = "127.0.0.1:" + server.Port;
-            CProgram.remotemanager = new CRemoteManagerCommands();
-            CProgram.licensemanager = new LicenseManager();
-            CProgram.newconfig = new CConfigFile_Validated();
-            CProgram.infoStore = new CConfigFile();
-            CProgram.InfoStoreCount = "";
-            CProgram.user = "root";
-            CProgram.password = "secret";
-        }
+        private readonly StandIn standIn = new StandIn();
 
         public void Dispose()
         {
-            server.Stop();
-            Directory.Delete(folder, true);
+            standIn.Dispose();
         }
 
         private static string LogIn()

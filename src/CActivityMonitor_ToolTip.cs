@@ -4,29 +4,30 @@ using System.Windows.Forms;
 namespace SecurityProxyGUI
 {
     /// <summary>
-    /// The small box shown over the activity monitor's SMTP graph, in the colours of its two
-    /// lines.
+    /// The legend shown over the activity monitor's SMTP graph: which of its two lines is sent
+    /// and which is received mail, each in its line's colour.
     /// </summary>
     public class CActivityMonitor_ToolTip : Control
     {
-        private Color first;
-        private Color second;
+        private Color sent;
+        private Color received;
 
-        public CActivityMonitor_ToolTip(Color first, Color second)
+        public CActivityMonitor_ToolTip(Color sent, Color received)
         {
-            this.first = first;
-            this.second = second;
-            Size = new Size(24, 12);
-            BackColor = Color.White;
+            this.sent = sent;
+            this.received = received;
+            BackColor = CMyDesign.BackColorActivityMonitor;
+            Size s1 = TextRenderer.MeasureText(CLanguage.Get(proxyText.am_smtpsend), Font);
+            Size s2 = TextRenderer.MeasureText(CLanguage.Get(proxyText.am_smtprec), Font);
+            Size = new Size(System.Math.Max(s1.Width, s2.Width) + 8, s1.Height + s2.Height + 6);
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            using (Brush b1 = new SolidBrush(first))
-                e.Graphics.FillRectangle(b1, 0, 0, Width / 2, Height);
-            using (Brush b2 = new SolidBrush(second))
-                e.Graphics.FillRectangle(b2, Width / 2, 0, Width - Width / 2, Height);
-            e.Graphics.DrawRectangle(Pens.Gray, 0, 0, Width - 1, Height - 1);
+            int line = (Height - 6) / 2;
+            TextRenderer.DrawText(e.Graphics, CLanguage.Get(proxyText.am_smtpsend), Font, new Point(3, 3), sent);
+            TextRenderer.DrawText(e.Graphics, CLanguage.Get(proxyText.am_smtprec), Font, new Point(3, 3 + line), received);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.Gray, ButtonBorderStyle.Solid);
             base.OnPaint(e);
         }
     }

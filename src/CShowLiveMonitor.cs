@@ -18,12 +18,12 @@ namespace SecurityProxyGUI
         }
 
         /// <summary>
-        /// Puts the strip's own menu beside the given drop-down menu.
+        /// Places the strip under the given drop-down menu.
         /// </summary>
         public void positionate(CMyDropDownMenu menu)
         {
             if (menu != null)
-                menu.Location = PointToScreen(new System.Drawing.Point(0, 0));
+                Top = menu.Bottom;
         }
     }
 }

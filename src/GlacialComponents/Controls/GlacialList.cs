@@ -245,8 +245,11 @@ namespace GlacialComponents.Controls
 
         public void ClearSelection()
         {
-            foreach (GLItem item in items)
-                item.Selected = false;
+            owner.Batch(() =>
+            {
+                foreach (GLItem item in items)
+                    item.Selected = false;
+            });
         }
 
         public int FindItemIndex(GLItem item)
@@ -292,6 +295,7 @@ namespace GlacialComponents.Controls
         private HScrollBar hscroll = new HScrollBar();
         private int lastClicked = -1;
         private int resizing = -1;
+        private int batched;
 
         public GlacialList()
         {
@@ -415,9 +419,12 @@ namespace GlacialComponents.Controls
 
         public void RemoveAllSelected()
         {
-            for (int i = Items.Count - 1; i >= 0; i--)
-                if (Items[i].Selected)
-                    Items.RemoveAt(i);
+            Batch(() =>
+            {
+                for (int i = Items.Count - 1; i >= 0; i--)
+                    if (Items[i].Selected)
+                        Items.RemoveAt(i);
+            });
         }
 
         /// <summary>
@@ -493,14 +500,20 @@ namespace GlacialComponents.Controls
             }
             else if (AllowMultiselect && (modifiers & Keys.Shift) == Keys.Shift && lastClicked >= 0 && lastClicked < Items.Count)
             {
-                for (int i = 0; i < Items.Count; i++)
-                    Items[i].Selected = i >= Math.Min(lastClicked, index) && i <= Math.Max(lastClicked, index);
+                Batch(() =>
+                {
+                    for (int i = 0; i < Items.Count; i++)
+                        Items[i].Selected = i >= Math.Min(lastClicked, index) && i <= Math.Max(lastClicked, index);
+                });
                 return;
             }
             else
             {
-                for (int i = 0; i < Items.Count; i++)
-                    Items[i].Selected = i == index;
+                Batch(() =>
+                {
+                    for (int i = 0; i < Items.Count; i++)
+                        Items[i].Selected = i == index;
+                });
             }
             lastClicked = index;
         }
@@ -515,8 +528,27 @@ namespace GlacialComponents.Controls
 
         internal void ItemsChanged()
         {
+            if (batched > 0)
+                return;
             LayoutCells();
             Invalidate();
+        }
+
+        /// <summary>
+        /// Runs a change of many rows and lays the cells out once afterwards, not once a row.
+        /// </summary>
+        internal void Batch(Action change)
+        {
+            batched++;
+            try
+            {
+                change();
+            }
+            finally
+            {
+                batched--;
+            }
+            ItemsChanged();
         }
 
         private Color RowBackColor(int index)

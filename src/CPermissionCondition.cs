@@ -20,9 +20,9 @@ namespace SecurityProxyGUI {
 
             foreach(string b in CProgram.newconfig.GET_ListsOnly(CConfigFile_Validated.CfgList_Types.BROWSERLIST))
                 cmbBrowserList.Items.Add(b);
-            // Selects the first list so the combo box is never empty when shown; with no browser
-            // lists configured, setting index 0 throws ArgumentOutOfRangeException.
-            cmbBrowserList.SelectedIndex = 0;
+            // Selects the first list, if any, so the combo box is not empty when shown.
+            if (cmbBrowserList.Items.Count > 0)
+                cmbBrowserList.SelectedIndex = 0;
 
             // An empty string means no browser list condition. Because the combo box is a
             // DropDownList, assigning Text only selects a matching item; an unknown name leaves

@@ -173,8 +173,10 @@ namespace SecurityProxyGUI
 
         private void lvCats_Resize(object sender, EventArgs e)
         {
-            // Assumes the first column is 200 wide, whichever code type is shown.
-            lvCats.Columns[1].Width = lvCats.Width - 15 - 200;
+            // Assumes the first column is 200 wide, whichever code type is shown. Mono scales the
+            // form inside InitializeComponent, before Load has added the columns.
+            if (lvCats.Columns.Count > 1)
+                lvCats.Columns[1].Width = lvCats.Width - 15 - 200;
         }
 
         /// <summary>

@@ -396,6 +396,7 @@ namespace SecurityProxyGUI
 			else if (itemtype == ItemTypes.PermissionList)
 			{
                 CProgram.newconfig.ADD_PermissionList(itemname);
+				config_plist.Add(new CfgPermissionList { name = itemname, basedon = CConfigFile_Validated.PERMISSION_NONE });
 				parent.addNode(itemname, 1);
 				CreateNewItem(itemname, "", "<NONE>");
 				clearall();

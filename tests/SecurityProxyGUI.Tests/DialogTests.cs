@@ -69,5 +69,23 @@ namespace SecurityProxyGUI.Tests
                 Assert.Equal(DialogResult.No, buttons.Single(b => b.Text == CLanguage.Get(proxyText.Menu_F_DiscardChanges)).DialogResult);
             }
         }
+
+        [Fact]
+        public void TheCategoryPickerListsTheServersCategoriesAndHandsBackTheChosen()
+        {
+            CProgram.mainform = new CMainForm();
+            CWebSettings websettings = new CWebSettings("");
+            websettings.loadScreen();
+            CWebsettings_permissions permissions = new CWebsettings_permissions("default", websettings);
+            using (CURLFilterCategorie picker = new CURLFilterCategorie(permissions, CConfigFile_Validated.CfgPermission_Types.URLFILTERCAT))
+            {
+                picker.Show();
+                ListView categories = UserActions.Find<ListView>(picker, "lvCats");
+                Assert.Equal(CProgram.UrlFilterCats.Keys.Cast<string>().OrderBy(c => c), categories.Items.Cast<ListViewItem>().Select(c => c.Text));
+                categories.Items.Cast<ListViewItem>().Single(c => c.Text == "social").Checked = true;
+                UserActions.Find<Button>(picker, "btnOK").PerformClick();
+            }
+            Assert.Equal("social", UserActions.Find<TextBox>(permissions, "tbxItem").Text);
+        }
     }
 }

@@ -26,6 +26,7 @@ namespace SecurityProxyGUI.Tests
             CProgram.newconfig = new CConfigFile_Validated();
             CProgram.infoStore = new CConfigFile();
             CProgram.InfoStoreCount = "";
+            CProgram.UrlFilterCats = null;
             CProgram.user = "root";
             CProgram.password = "secret";
         }

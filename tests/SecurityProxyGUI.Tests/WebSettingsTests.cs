@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Windows.Forms;
 using Xunit;
 
 namespace SecurityProxyGUI.Tests
@@ -14,16 +15,7 @@ namespace SecurityProxyGUI.Tests
 
         public WebSettingsTests()
         {
-            ProgramFolder.Enter();
-            CProgram.GUIStatus.isDemo = true;
-            CProgram.remotemanager = new CRemoteManagerCommands();
-            CProgram.licensemanager = new LicenseManager();
-            CProgram.newconfig = new CConfigFile_Validated();
-            CProgram.infoStore = new CConfigFile();
-            CProgram.user = "root";
-            using (CLoad load = new CLoad(1))
-                Assert.Null(load.LoadDemo());
-            CProgram.mainform = new CMainForm();
+            DemoMode.Enter();
             websettings = new CWebSettings("");
             websettings.loadScreen();
         }
@@ -90,6 +82,38 @@ namespace SecurityProxyGUI.Tests
                 Assert.Equal(CLanguage.Get(proxyText.m_err_doubleitem), dialog.CheckName("Known"));
                 Assert.Null(dialog.CheckName("known"+"2"));
             }
+        }
+
+        [Fact]
+        public void ConditionsAreSetWithoutABrowserList()
+        {
+            Assert.Empty(CProgram.newconfig.GET_ListsOnly(CConfigFile_Validated.CfgList_Types.BROWSERLIST));
+            CWebsettings_permissions permissions = new CWebsettings_permissions("default", websettings);
+            CConfigFile_Validated.CfgPermissionTimeControl none = new CConfigFile_Validated.CfgPermissionTimeControl { days = new HashSet<int>() };
+            using (CPermissionCondition dialog = new CPermissionCondition(permissions, "", none))
+            {
+                dialog.Show();
+                foreach (string box in new[] { "cbxTimeControl", "cbxWeekdays", "cbxMonday" })
+                    UserActions.Find<CheckBox>(dialog, box).Checked = true;
+                UserActions.Find<Button>(dialog, "btnOK").PerformClick();
+            }
+            Assert.Contains(CLanguage.Get(proxyText.rep_a_week_monday), UserActions.Find<TextBox>(permissions, "tbxCondition").Text);
+        }
+
+        [Fact]
+        public void APermissionSetNameIsTakenOnce()
+        {
+            CWebsettings_Lists sets = new CWebsettings_Lists(2, "", websettings);
+            sets.loadScreen();
+            TextBox name = UserActions.Find<TextBox>(sets, "tbxItem");
+            foreach (string set in new[] { "Staff", "Guests" })
+            {
+                name.Text = set;
+                Assert.Equal(0, UserActions.Answer(() => UserActions.Click(sets, "bAdd_Click")));
+            }
+            name.Text = "Staff";
+            Assert.Equal(1, UserActions.Answer(() => UserActions.Click(sets, "bAdd_Click"), UserActions.Press(DialogResult.OK)));
+            Assert.Single(CProgram.newconfig.GET_PermissionListOnly(), set => set == "Staff");
         }
     }
 }

@@ -257,10 +257,8 @@ namespace SecurityProxyGUI
             cbResult.Items.Add(CLanguage.Get(proxyText.ms_s_spam_spam));
             cbResult.Items.Add(CLanguage.Get(proxyText.ms_s_spam_pspam));
             cbResult.Items.Add(CLanguage.Get(proxyText.ms_s_spam_nospam));
-            // Sets the display text from the enum name; GetResultInt maps only the texts "SPAM",
-            // "POSSIBLE SPAM" and "NO SPAM", and any other text, including a localized label,
-            // reads back as Regular.
-            cbResult.Text = rule.result.ToString();
+            // The items stand in the order of SPAMRule_Result; GetResultInt reads the text back.
+            cbResult.SelectedIndex = (int)rule.result;
             cbResult.BackColor = Color.White;
             cbResult.Font = CMyDesign.FontNormal;
 
@@ -723,18 +721,12 @@ namespace SecurityProxyGUI
 
         private CConfigFile_Validated.SPAMRule_Result GetResultInt(string result)
         {
-            switch (result)
-            {
-                case "SPAM":
-                    return CConfigFile_Validated.SPAMRule_Result.SPAM;
-                case "POSSIBLE SPAM":
-                    return CConfigFile_Validated.SPAMRule_Result.PSPAM;
-                // Unrecognized text falls through to NO SPAM, so reading a row never fails but can
-                // turn an unknown verdict into Regular.
-                default:
-                case "NO SPAM":
-                    return CConfigFile_Validated.SPAMRule_Result.Regular;
-            }
+            // The combo box texts are the language's; any other text reads as NO SPAM.
+            if (result == CLanguage.Get(proxyText.ms_s_spam_spam))
+                return CConfigFile_Validated.SPAMRule_Result.SPAM;
+            if (result == CLanguage.Get(proxyText.ms_s_spam_pspam))
+                return CConfigFile_Validated.SPAMRule_Result.PSPAM;
+            return CConfigFile_Validated.SPAMRule_Result.Regular;
         }
 
         /// <summary>

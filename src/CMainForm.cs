@@ -355,10 +355,9 @@ namespace SecurityProxyGUI
 			{
 				DialogResult mr;
 				mr = MessageBox.Show(CLanguage.Get(proxyText.m_load_configsavefail), CProgram.productName, MessageBoxButtons.YesNo, MessageBoxIcon.Error );
-                // Yes reopens the dialog from inside its own FileOk handler, so the user can pick
-                // another path.
+                // Yes keeps the dialog open, so the user can pick another path.
                 if (mr == DialogResult.Yes)
-                    sfdExportConfig.ShowDialog();	
+                    e.Cancel = true;
 			}
 		}
 
@@ -410,6 +409,7 @@ namespace SecurityProxyGUI
 				CProgram.newconfig = new CConfigFile_Validated();
 				CProgram.newconfig.readDefaultConfigFile();
 				this.reloadScreen();
+				setConfigChanged(false);
 			}
 		}
 		private void DiscardChanges()

@@ -101,7 +101,6 @@ namespace SecurityProxyGUI
             this.Font = new System.Drawing.Font("Arial Narrow", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Name = "CReportPreview";
             this.Size = new System.Drawing.Size(150, 200);
-            this.Load += new System.EventHandler(this.CReportPreview_Load);
             this.flppreview.ResumeLayout(false);
             this.flppreview.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbximage)).EndInit();

@@ -9,6 +9,7 @@ namespace SecurityProxyGUI
         public CReportPreview()
         {
             InitializeComponent();
+            CReportPreview_Load(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -88,8 +89,8 @@ namespace SecurityProxyGUI
         }
 
         /// <summary>
-        /// Fires when the control is first created and overwrites any texts SetPreview set before
-        /// then. A failing lookup leaves the labels as they were.
+        /// Puts the sample texts in when the control is constructed, so that a SetPreview before
+        /// the control is shown is kept. A failing lookup leaves the labels as they were.
         /// </summary>
         private void CReportPreview_Load(object sender, EventArgs e)
         {
@@ -103,7 +104,8 @@ namespace SecurityProxyGUI
         }
 
         /// <summary>
-        /// Returns whatever the upper label shows, so it follows the last SetPreview or Load.
+        /// Returns whatever the upper label shows, so it follows the last SetPreview or the sample
+        /// text.
         /// </summary>
         public string GetExplanationText()
         {

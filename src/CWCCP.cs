@@ -228,7 +228,7 @@ namespace SecurityProxyGUI
         {
             // FindStringExact matches the whole text without regard to case and returns -1 when
             // not found, so an address already in the list is not added twice.
-            if (lbRouters.FindStringExact(iacRouter.Text) < 0)
+            if (ValidateItem(iacRouter.Text) && lbRouters.FindStringExact(iacRouter.Text) < 0)
             {
                 lbRouters.Items.Add(iacRouter.Text);
                 defaultConfigChangedHandler(sender, e);

@@ -29,6 +29,7 @@ namespace SecurityProxyGUI
                 tb.KeyPress += new KeyPressEventHandler(octet_KeyPress);
                 tb.KeyDown += new KeyEventHandler(octet_KeyDown);
                 tb.TextChanged += new EventHandler(octet_TextChanged);
+                tb.Enter += new EventHandler(octet_Enter);
                 octets[i] = tb;
                 Controls.Add(tb);
                 if (i < 3)
@@ -137,7 +138,8 @@ namespace SecurityProxyGUI
                 return;
             if (e.KeyChar == '.')
             {
-                if (index < 3 && tb.Text != "")
+                // A field still wholly selected, just entered, keeps the focus.
+                if (index < 3 && tb.SelectionLength < tb.Text.Length)
                     octets[index + 1].Focus();
                 e.Handled = true;
                 return;
@@ -151,6 +153,15 @@ namespace SecurityProxyGUI
             // A full octet moves on to the next field.
             if (text.Length == 3 && index < 3)
                 BeginInvoke(new MethodInvoker(() => octets[index + 1].Focus()));
+        }
+
+        /// <summary>
+        /// Typing replaces the octet a field holds: it is selected once the click or the key that
+        /// entered the field has been handled.
+        /// </summary>
+        private void octet_Enter(object sender, EventArgs e)
+        {
+            BeginInvoke(new MethodInvoker(((TextBox)sender).SelectAll));
         }
 
         private void octet_KeyDown(object sender, KeyEventArgs e)

@@ -107,10 +107,7 @@ namespace SecurityProxyGUI.Tests
             KeyPressEventArgs e = new KeyPressEventArgs(key);
             typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { e });
             if (!e.Handled && char.IsDigit(key))
-            {
-                box.Text += key;
-                box.SelectionStart = box.Text.Length;
-            }
+                box.SelectedText = key.ToString();
             return !e.Handled;
         }
 
@@ -131,6 +128,29 @@ namespace SecurityProxyGUI.Tests
 
             control.Text = "300.1.2.3";
             Assert.Equal("", control.Text);
+        }
+
+        [Fact]
+        public void AnAddressTypedOverAnotherIsTakenAsTyped()
+        {
+            using (Form form = new Form())
+            {
+                IPAddressControl control = new IPAddressControl { Text = "0.0.0.0" };
+                form.Controls.Add(control);
+                form.Show();
+                List<TextBox> octets = control.Controls.OfType<TextBox>().ToList();
+                foreach (string address in new[] { "192.168.10.5", "10.1.2.3" })
+                {
+                    octets[0].Focus();
+                    Application.DoEvents();
+                    foreach (char key in address)
+                    {
+                        Typed(control, octets.IndexOf((TextBox)control.ActiveControl), key);
+                        Application.DoEvents();
+                    }
+                    Assert.Equal(address, control.Text);
+                }
+            }
         }
 
         private class DraggableSlider : CSlider

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using Xunit;
@@ -52,14 +53,39 @@ namespace SecurityProxyGUI.Tests
             Assert.Equal(new[] { "top" }, config.GET_ReportList().ToArray());
         }
 
+        /// <summary>
+        /// The report smtp1 from the template "SMTP overview", in the stand-in's REPORTS section.
+        /// </summary>
+        private static void AddReport(StandIn standIn)
+        {
+            CConfigFile_StdReports templates = new CConfigFile_StdReports();
+            string config = Path.Combine(standIn.Folder, "config.conf");
+            List<string> lines = File.ReadAllLines(config).ToList();
+            lines.InsertRange(lines.IndexOf("REPORTS {") + 1, new[] { "smtp1 {" }.Concat(templates.GetTemplate("SMTP overview")).Concat(new[] { "}" }));
+            File.WriteAllLines(config, lines);
+        }
+
+        [Fact]
+        public void TheReportingWindowShowsItsFirstReportFromTheStart()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                AddReport(standIn);
+                using (CReporting reporting = new CReporting())
+                {
+                    reporting.Show();
+                    System.Windows.Forms.Application.DoEvents();
+                    Assert.Equal("%std_smtp_overview", UserActions.Find<CReportPreview>(reporting, "repPreview").GetExplanationText());
+                }
+            }
+        }
+
         [Fact]
         public void TheReportingWindowCreatesAReportOnTheServer()
         {
             using (StandIn standIn = new StandIn())
             {
-                CConfigFile_StdReports templates = new CConfigFile_StdReports();
-                File.AppendAllLines(Path.Combine(standIn.Folder, "config.conf"), new[] { "REPORTS {", "smtp1 {" }
-                    .Concat(templates.GetTemplate("SMTP overview")).Concat(new[] { "}", "}" }));
+                AddReport(standIn);
 
                 string result = Path.GetTempFileName();
                 using (CReporting reporting = new CReporting())

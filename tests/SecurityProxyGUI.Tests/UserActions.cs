@@ -42,13 +42,9 @@ namespace SecurityProxyGUI.Tests
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None);
                 if (dialog == null)
                     return;
-                if (opened < steps.Length && thrown == null)
-                    steps[opened++](dialog);
-                else
-                {
-                    opened++;
-                    dialog.DialogResult = DialogResult.Cancel;
-                }
+                Action<Form> step = opened < steps.Length && thrown == null ? steps[opened] : Press(DialogResult.Cancel);
+                opened++;
+                step(dialog);
             };
             Application.ThreadException += record;
             timer.Start();

@@ -97,6 +97,7 @@ namespace SecurityProxyGUI
             this.btnClose.BackColor = System.Drawing.Color.White;
             this.btnClose.UseVisualStyleBackColor = false;
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // CReporting
             // 

@@ -99,6 +99,15 @@ namespace SecurityProxyGUI
                 File.Copy(resultFile, sfdReport.FileName, true);
         }
 
+        /// <summary>
+        /// The button's DialogResult ends the window only where it is shown modal (from the login
+        /// window); beside the main window it is shown modeless and closes here, on Escape too.
+        /// </summary>
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private void CReporting_FormClosed(object sender, FormClosedEventArgs e)
         {
             remotemanager.Quit();

@@ -81,6 +81,24 @@ namespace SecurityProxyGUI.Tests
         }
 
         [Fact]
+        public void TheReportingWindowShownBesideTheMainWindowClosesWithCloseAndEscape()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                CReporting reporting = new CReporting();
+                reporting.Show();
+                UserActions.Find<System.Windows.Forms.Button>(reporting, "btnClose").PerformClick();
+                Assert.True(reporting.IsDisposed);
+
+                reporting = new CReporting();
+                reporting.Show();
+                typeof(System.Windows.Forms.Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(reporting, new object[] { System.Windows.Forms.Keys.Escape });
+                Assert.True(reporting.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void TheReportingWindowCreatesAReportOnTheServer()
         {
             using (StandIn standIn = new StandIn())

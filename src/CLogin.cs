@@ -282,9 +282,12 @@ namespace SecurityProxyGUI
                 CProgram.server = cmbServer.Text;
 
                 CReporting myreporting = new CReporting();
-                Visible = false;
+                if (myreporting.DialogResult != DialogResult.Cancel)
+                {
+                  Visible = false;
 
-                myreporting.ShowDialog();
+                  myreporting.ShowDialog();
+                }
 
                 mtbxPass.Text = "";
                 Visible = true;

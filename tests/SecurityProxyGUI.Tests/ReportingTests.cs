@@ -99,6 +99,21 @@ namespace SecurityProxyGUI.Tests
         }
 
         [Fact]
+        public void AWrongPasswordWithOpenReportingShowsTheErrorAndThenTheLoginWindow()
+        {
+            using (StandIn standIn = new StandIn())
+            using (CLogin login = new CLogin())
+            {
+                login.Show();
+                UserActions.Find<System.Windows.Forms.ComboBox>(login, "cmbServer").Text = CProgram.server;
+                UserActions.Find<System.Windows.Forms.MaskedTextBox>(login, "mtbxPass").Text = "wrong";
+                UserActions.Find<System.Windows.Forms.ComboBox>(login, "cmbForm").SelectedIndex = 1;
+                Assert.Equal(1, UserActions.Answer(() => UserActions.Click(login, "bok_Click"), UserActions.Press(System.Windows.Forms.DialogResult.OK)));
+                Assert.True(login.Visible);
+            }
+        }
+
+        [Fact]
         public void TheReportingWindowCreatesAReportOnTheServer()
         {
             using (StandIn standIn = new StandIn())

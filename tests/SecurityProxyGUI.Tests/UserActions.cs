@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -33,17 +34,20 @@ namespace SecurityProxyGUI.Tests
         public static int Answer(Action call, params Action<Form>[] steps)
         {
             int opened = 0;
+            HashSet<Form> answered = new HashSet<Form>();
             Exception thrown = null;
             ThreadExceptionEventHandler record = (s, e) => thrown = thrown ?? e.Exception;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                // A dialog already answered is closing and waits for no step.
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None);
+                // A dialog already answered is closing and waits for no step; one shown with a
+                // result set before is answered still.
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && (f.DialogResult == DialogResult.None || !answered.Contains(f)));
                 if (dialog == null)
                     return;
                 Action<Form> step = opened < steps.Length && thrown == null ? steps[opened] : Press(DialogResult.Cancel);
                 opened++;
+                answered.Add(dialog);
                 step(dialog);
             };
             Application.ThreadException += record;

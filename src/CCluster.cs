@@ -82,8 +82,8 @@ namespace SecurityProxyGUI
 
         private void getConfig()
         {
-            // Minimum is set before Value is assigned so that a stored limit of 0 is rejected by
-            // the control rather than shown.
+            // Minimum is set before Value is assigned so that a stored limit of 0 is raised to
+            // the minimum rather than shown.
             numUDMaxUnreachable.Minimum = 1;
 
             string errorText = "";
@@ -98,7 +98,7 @@ namespace SecurityProxyGUI
 
             // Value is assigned before SetMaximum, so the stored limit is checked against the
             // designer maximum, not against the member count.
-            numUDMaxUnreachable.Value = config.hostdownlimit;
+            numUDMaxUnreachable.Value = Math.Max(numUDMaxUnreachable.Minimum, Math.Min(numUDMaxUnreachable.Maximum, config.hostdownlimit));
 
             SetMaximum();
             btnCluster.Text = config.enabled ? CLanguage.Get(proxyText.c_deactivate) : CLanguage.Get(proxyText.c_activate);

@@ -36,7 +36,7 @@ namespace SecurityProxyGUI
                         // Rounds up to whole megabytes; 1024 stays 1 and 1025 becomes 2.
                         double ki = Convert.ToInt32(output) / 1024.0;
 
-                        newResult = Convert.ToInt32(ki);
+                        newResult = (int)Math.Floor(ki);
 
                         if (newResult != ki)
                         {

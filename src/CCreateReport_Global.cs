@@ -377,9 +377,9 @@ namespace SecurityProxyGUI {
 			this.nudDBSize.ForeColor = System.Drawing.Color.Black;
 			this.nudDBSize.Location = new System.Drawing.Point(193, 6);
 			this.nudDBSize.Maximum = new decimal(new int[] {
-			-402653184,
-			-1613725636,
-			54210108,
+			int.MaxValue,
+			0,
+			0,
 			0});
 			this.nudDBSize.Minimum = new decimal(new int[] {
 			128,

@@ -158,6 +158,8 @@ namespace SecurityProxyGUI
 
 			string message = "";
 			List<string> temp = glist.ListAllSelectedItems();
+			if (temp.Contains("root"))
+				return;
 			string user;
 			if (countrows == 1)
 			{

@@ -222,6 +222,10 @@ namespace SecurityProxyGUI
         }
         public static byte[][] getSubnetMaskByte(int item)
         {
+            if (item > 32)
+            {
+                return null;
+            }
             byte[][] ret = new byte[4][];
             try
             {
@@ -424,8 +428,8 @@ namespace SecurityProxyGUI
             }
             for (int i = 0; i < 4; i++)
             {
-                // isNumeric accepts any double format, so a value like "1.5" or "1e2" passes here
-                // and then throws in Convert.ToInt32.
+                // isNumeric accepts only integer text, so a value like "1.5" or "1e2" is rejected
+                // here.
                 if (!isNumeric(item[i]))
                 {
                     return false;
@@ -579,10 +583,10 @@ namespace SecurityProxyGUI
         //Methode überprüft, ob übergebene Variable eine Zahl enthält, also nummerisch ist
         {
             bool isNum;
-            double retNum;
+            int retNum;
             // Uses the invariant culture so the result does not depend on the local decimal
             // separator.
-            isNum = Double.TryParse(Convert.ToString(Expression), NumberStyles.Any, NumberFormatInfo.InvariantInfo, out retNum);
+            isNum = Int32.TryParse(Convert.ToString(Expression), NumberStyles.Integer, NumberFormatInfo.InvariantInfo, out retNum);
             return isNum;
         }
         public static string getfullIP(string text)

@@ -104,7 +104,7 @@ namespace SecurityProxyGUI
 			{
 				// Built from ipaddress, so it shows the last parsed address, not what is typed in
 				// the box.
-				string s = ipaddress.ToString();
+				string s = (ipaddress != null) ? ipaddress.ToString() : "";
 				if (port != null)
 				{
 					s = s + ":" + port.Text.ToString();
@@ -280,7 +280,7 @@ namespace SecurityProxyGUI
 		{
 			// ipaddress holds the last address that parsed, from validateIP or IpPort.
 			// _currentPort holds the last nonzero port given to Port.
-			if (!validateIP(ip.Text)) ip.Text = ipaddress.ToString();
+			if (!validateIP(ip.Text)) ip.Text = (ipaddress != null) ? ipaddress.ToString() : "";
 			if (!validatePort(port.Text)) port.Text = _currentPort.ToString();
 		}
 		#endregion event invoked methods

@@ -438,9 +438,6 @@ namespace SecurityProxyGUI
 
 		public int FindMyText(string txtToSearch, int searchStart, int searchEnd, bool reverse)
 		{
-			// Undo runs before every find, so each search step also reverts the last edit the box
-			// still holds.
-			rtbShowFile.Undo();
 			int retVal = -1;
 
 			if (searchStart >= 0)
@@ -487,13 +484,14 @@ namespace SecurityProxyGUI
 				// rtbShowFile.rtf in a rtf-file
 				// \lang1031\f0\fs17 text\par -> \lang1031\f0\fs17 text\highlight2 xxx\highlight0 \par //NEWLINE
 				string STR_RTF_TAG = "";
+				string result = EscapeRtf(this.rtbShowFile.Text);
+				// Every occurrence is wrapped, case-sensitively and untrimmed, in colour 1 text on
+				// colour 2 highlight, then reset to 0. Backslashes and braces in the text and the
+				// search text are escaped first.
+				result = result.Replace(EscapeRtf(this.tstb_search.Text), "\\cf1\\highlight2 " + EscapeRtf(this.tstb_search.Text) + "\\cf0\\highlight0 ");
 				// Plain newlines are ignored inside RTF, so each one is turned into a \par control
 				// word to keep the line breaks.
-				string result = this.rtbShowFile.Text.Replace("\n", "\\par"); // needed (was written with notepad) else new lines are ignored
-				// Every occurrence is wrapped, case-sensitively and untrimmed, in colour 1 text on
-				// colour 2 highlight, then reset to 0. A search text with RTF control characters
-				// such as a backslash or brace is inserted as is.
-				result = result.Replace(this.tstb_search.Text, "\\cf1\\highlight2 " + this.tstb_search.Text + "\\cf0\\highlight0 ");
+				result = result.Replace("\n", "\\par "); // needed (was written with notepad) else new lines are ignored
 				STR_RTF_TAG = this.STR_RTF;
 				// STR_RTF is the RTF of the empty box taken in loadScreen, so its last \par marks
 				// the body. The marked-up text goes in just before it.
@@ -520,6 +518,11 @@ namespace SecurityProxyGUI
 				this.rtbShowFile.Rtf = STR_RTF_TAG; //rtb is updited (Slow)
 			}
 			rtbShowFile.ResumeLayout();
+		}
+
+		private static string EscapeRtf(string s)
+		{
+			return s.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}");
 		}
 		#endregion
 

@@ -23,6 +23,7 @@ namespace SecurityProxyGUI
 		private MyNumericUpDown numUDDirMaxsize;
 		private System.Windows.Forms.CheckBox cbxSplitDay;
 		private bool loading = true;
+		private int configLogtype = -1;
 
 		public CLogging()
 		{
@@ -184,6 +185,7 @@ namespace SecurityProxyGUI
 			if (!loading)
 			{
 				loading = true;
+				this.setConfig();
 				this.getConfig();
 				loading = false;
 			}
@@ -224,6 +226,7 @@ namespace SecurityProxyGUI
 					break;
 			}
 			config = CProgram.newconfig.GET_Logging(ref errtext, which, ref checkOk);
+			configLogtype = this.cmbLogtype.SelectedIndex;
             // Splits at the last separator, checking '/' before '\'. Example: "C:\logs\proxy"
             // gives "C:\logs" and "\proxy". A path with no separator gives the whole path and "".
             string[] parts = PartPath(config.path);
@@ -231,9 +234,10 @@ namespace SecurityProxyGUI
 			this.tbxDir.Text = parts[1];
 			// Assigning this fires SetConfigChanged, which caps numUDMaxsize.Maximum at this value
 			// before the file size is assigned. The directory size therefore has to be set first.
+			numUDMaxsize.Value = numUDMaxsize.Minimum;
 			numUDDirMaxsize.Value = config.maxdirsize;
 
-			numUDMaxsize.Value = config.maxsize;
+			numUDMaxsize.Value = Math.Min(config.maxsize, numUDMaxsize.Maximum);
 
 			int dirsize = 0, maxsize = 0;
 			try
@@ -280,7 +284,7 @@ namespace SecurityProxyGUI
 
 			// Only the debug log carries the enable flag, so other types leave config.enable
 			// untouched.
-			if (cmbLogtype.SelectedIndex == 3)
+			if (configLogtype == 3)
 			{
 				config.enable = cbxDbgLogfileendis.Checked;
 			}

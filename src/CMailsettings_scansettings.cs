@@ -174,7 +174,7 @@ namespace SecurityProxyGUI
         private bool ValidateItem(string item)
         {
             // An empty or invalid name is refused before the duplicate check.
-            if(item == "" || !CValidation.Name(tbxItem.Text))
+            if(item == "" || !CValidation.Name(item))
             {
                 tbxItem.Focus();
                 MessageBox.Show( CLanguage.Get( proxyText.m_err_notext), CProgram.productName, MessageBoxButtons.OK, MessageBoxIcon.Hand);

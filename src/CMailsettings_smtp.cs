@@ -121,8 +121,8 @@ namespace SecurityProxyGUI
         {
             // Limits are set before any Value is assigned, because NumericUpDown throws when Value
             // lies outside Minimum..Maximum. Connection limits allow 1..10000 and the port
-            // 0..65535. The banner delay keeps its designer range of 0..60, so a stored value
-            // above 60 throws.
+            // 0..65535. The banner delay keeps its designer range of 0..60 unless a larger
+            // stored value widens the maximum.
             numUDPort.Minimum = 0;
             numUDPort.Maximum = 65535;
             numUDSendMaxconn.Minimum = numUDListenMaxconn.Minimum = 1;
@@ -140,6 +140,8 @@ namespace SecurityProxyGUI
             numUDListenMaxconn.Value = this.config.rec_max_connections;
 
             numUDSendMaxconn.Value = this.config.send_max_connections;
+            if (this.config.banner_delay > numUDBannerDelay.Maximum)
+                numUDBannerDelay.Maximum = this.config.banner_delay;
             numUDBannerDelay.Value = this.config.banner_delay;
             tbxSendRetry.Text = this.config.retrytimes;
             //MailPath!
@@ -261,6 +263,7 @@ namespace SecurityProxyGUI
             {
                 tbxMailpath.Focus();
                 MessageBox.Show(CLanguage.Get(proxyText.m_err_novalidinput), CProgram.productName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                e.Cancel = true;
             }
         }
 
@@ -274,6 +277,7 @@ namespace SecurityProxyGUI
             {
                 MessageBox.Show(CLanguage.Get(proxyText.m_err_noenum), CProgram.productName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tbxSendRetry.Focus();
+                e.Cancel = true;
             }
         }
 

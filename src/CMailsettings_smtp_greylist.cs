@@ -633,6 +633,7 @@ namespace SecurityProxyGUI
             this.glist.TabIndex = 85;
             this.glist.Text = "glacialList1";
             this.glist.Click += new System.EventHandler(this.DropDownDisselect_Click);
+            this.glist.Click += new System.EventHandler(this.glist_Click);
             this.glist.KeyDown += new System.Windows.Forms.KeyEventHandler(this.mlvlist_KeyDown);
             // 
             // tbxType

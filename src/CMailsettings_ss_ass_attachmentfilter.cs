@@ -283,8 +283,7 @@ namespace SecurityProxyGUI
                 if (ValidateInput(tbxItem.Text, true, true))
                 {
                     CreateNewItem(tbxItem.Text, true);
-                    // config.whitelist is updated at once as well, because the shift handlers test
-                    // against config rather than the grid.
+                    // config.whitelist is updated at once as well, so it stays in step with the grid.
                     config.whitelist.Add(tbxItem.Text);
                 }
                 else
@@ -635,7 +634,7 @@ namespace SecurityProxyGUI
             // removed from the blocked list. A move therefore never creates a duplicate.
             foreach (string item in glist_bl.ListAllSelectedItems())
             {
-                if (!config.whitelist.Contains(item))
+                if (!glist_wl.ListAllItems().Contains(item))
                 {
                     CreateNewItem(item, true);
                     config.whitelist.Add(item);
@@ -664,7 +663,7 @@ namespace SecurityProxyGUI
             // removed from the allowed list.
             foreach (string item in glist_wl.ListAllSelectedItems())
             {
-                if (!config.blacklist.Contains(item))
+                if (!glist_bl.ListAllItems().Contains(item))
                 {
                     CreateNewItem(item, false);
                     config.blacklist.Add(item);

@@ -19,8 +19,8 @@ namespace SecurityProxyGUI
             get
             {
                 CreateParams cp = base.CreateParams;
-                // Both extended styles are set on the window for every handle this form creates.
-                cp.ExStyle |= CProgram.WS_EX_COMPOSITED | CProgram.WS_EX_LAYERED;
+                // The composited style is set on the window for every handle this form creates.
+                cp.ExStyle |= CProgram.WS_EX_COMPOSITED;
                 return cp;
             }
         }

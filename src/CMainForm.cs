@@ -48,7 +48,7 @@ namespace SecurityProxyGUI
 				CreateParams cp = base.CreateParams;
 				// Composited painting draws the window and its children in one pass, which reduces
 				// flicker when screens are swapped.
-				cp.ExStyle |= CProgram.WS_EX_COMPOSITED | CProgram.WS_EX_LAYERED;
+				cp.ExStyle |= CProgram.WS_EX_COMPOSITED;
 				return cp;
 			}
 		}
@@ -1559,7 +1559,7 @@ namespace SecurityProxyGUI
 			if (protocol != "SMTP_RELAY" && ss.smtp)
 			{
 				CConfigFile_Validated.CfgSMTP cfgproto = CProgram.newconfig.GET_SMTP(ref anyname);
-				if (cfgproto.port.ToString() == port && cfgproto.ip == adress)
+				if (cfgproto.port.ToString() == port && (cfgproto.ip == adress || cfgproto.ip == IPANY || adress == IPANY))
 				{
 					doublestr += CLanguage.Get(proxyText.ms_tv_smtp) + "\n";
 				}

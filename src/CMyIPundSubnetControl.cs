@@ -205,10 +205,14 @@ namespace SecurityProxyGUI
 		protected override void OnLeave(EventArgs e)
 		{
 			if((ip.Text == "0.0.0.0" && subnet.Text == "0") || ((ip.Text == "..." || ip.Text == "") && subnet.Text == ""))
+			{
+				base.OnLeave(e);
 				return;
+			}
 			bool valid = true;
 			if(!(ip.Text == "0.0.0.0" && subnet.Text != "0" || (ip.Text != "0.0.0.0" && subnet.Text == "0")))
 			{
+				base.OnLeave(e);
 				return;
 			}
 			else

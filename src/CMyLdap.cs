@@ -254,12 +254,18 @@ namespace SecurityProxyGUI
                 return false;
             }
             System.DirectoryServices.Protocols.LdapConnection con;
-            // Only the host is passed to the connection, so the parsed port and scheme are not
-            // used here.
-            System.DirectoryServices.Protocols.LdapConnection l = new System.DirectoryServices.Protocols.LdapConnection(ldap.host);
+            // The host and parsed port are passed to the connection, and ldaps turns on SSL.
+            System.DirectoryServices.Protocols.LdapConnection l = new System.DirectoryServices.Protocols.LdapConnection(new System.DirectoryServices.Protocols.LdapDirectoryIdentifier(ldap.host, ldap.port));
+            if (ldap.scheme == "ldaps")
+            {
+                l.SessionOptions.SecureSocketLayer = true;
+            }
             l.SessionOptions.HostName = ldap.host;
 
-            l.Credential = new System.Net.NetworkCredential(username, password);
+            if (iAuth != 0)
+            {
+                l.Credential = new System.Net.NetworkCredential(username, password);
+            }
 
             l.SessionOptions.ProtocolVersion = 3;
             l.SessionOptions.ReferralChasing = System.DirectoryServices.Protocols.ReferralChasingOptions.None;

@@ -394,6 +394,7 @@ namespace SecurityProxyGUI
         }
         protected override void OnMouseEnter(EventArgs e)
         {
+            base.OnMouseEnter(e);
             // Any entry switches to the hover image at once. The look falls back to Normal only in
             // OnMouseLeave.
             btnState = BtnState.MouseOver;

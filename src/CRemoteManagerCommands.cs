@@ -592,6 +592,7 @@ namespace SecurityProxyGUI
                 // convert received string to RMC_Return
                 retvalue = SplitReturn(ret);
             }
+            StartNoopTimer();
             return retvalue;
         }
 
@@ -1208,6 +1209,11 @@ namespace SecurityProxyGUI
             {
                 string ret = myconnection.receiveLine();
                 retvalue = SplitReturn(ret);
+                if (retvalue.code != RMC_ReturnCodes.RC_RECEIVE_TEXT)
+                {
+                    StartNoopTimer();
+                    return retvalue;
+                }
 
                 // start reading the file from harddisk and send it
                 // line by line to the server

@@ -162,7 +162,7 @@ namespace SecurityProxyGUI
 			switch (unit)
 			{
 				case CConfigFile_Validated.ConfigReportData.Times.hour:
-					ret = interval.Hours + 1;
+					ret = (int)interval.TotalHours + 1;
 					break;
 				case CConfigFile_Validated.ConfigReportData.Times.day:
 					ret = interval.Days + 1;

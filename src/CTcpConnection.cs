@@ -66,7 +66,7 @@ namespace SecurityProxyGUI
             //will give us the first result
             string line = receiveLine();
             //is the basic result valid?
-            if (line.StartsWith("200") || line.StartsWith("220"))
+            if (line != null && (line.StartsWith("200") || line.StartsWith("220")))
             {
                 return true;
             }
@@ -208,7 +208,7 @@ namespace SecurityProxyGUI
         }
         /// <summary>
         /// Reads exactly completesize bytes in blocks of at most 4096; a read returning 0 before
-        /// that loops forever.
+        /// that returns false.
         /// </summary>
         public bool ReceiveBinary(int completesize, string path)
         {
@@ -227,6 +227,11 @@ namespace SecurityProxyGUI
                         end = completesize - doo;
                     }
                     int my_read = BR.Read(temp_buffer, 0, end);
+                    if (my_read <= 0)
+                    {
+                        w.Close();
+                        return false;
+                    }
                     w.Write(temp_buffer, 0, my_read);
                     doo = doo + my_read;
                 } while (doo < completesize);

@@ -453,12 +453,11 @@ namespace SecurityProxyGUI
                 // Removes the user under the name it was loaded with, before the node goes away
                 // and selection moves to the custom node.
                 CProgram.newconfig.DELETE_User(config.name);
+                // The stored name serves as the key for the case-insensitive duplicate list.
+                allRemoteUser.Remove(config.name.ToUpper());
                 tvUsers.SelectedNode.Remove();
 
                 tvUsers.SelectedNode = NODE_CUSTOM;
-                // The name box still holds the deleted user's name at this point, so it serves as
-                // the key for the case-insensitive duplicate list.
-                allRemoteUser.Remove(cmbName.Text.ToUpper());
             }
             // ADD
             else
@@ -740,10 +739,24 @@ namespace SecurityProxyGUI
                 //was the username changed?
                 if (config.name != cmbName.Text)
                 {
-                    nameChange = true;
-                    oldname = config.name;
+                    bool taken = cmbName.Text.ToUpper() != config.name.ToUpper() &&
+                                 allRemoteUser.Contains(cmbName.Text.Trim().ToUpper());
 
-                    tvUsers.SelectedNode.Text = cmbName.Text;
+                    if (taken || !CValidation.Name(cmbName.Text))
+                    {
+                        MessageBox.Show(CLanguage.Get(taken ? proxyText.m_err_doubleuser : proxyText.m_err_notext),
+                                        CProgram.productName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        cmbName.Text = config.name;
+                    }
+                    else
+                    {
+                        nameChange = true;
+                        oldname = config.name;
+
+                        tvUsers.SelectedNode.Text = cmbName.Text;
+                        allRemoteUser.Remove(oldname.ToUpper());
+                        allRemoteUser.Add(cmbName.Text.ToUpper());
+                    }
                 }
 
                 //struct only contains nneccesary things

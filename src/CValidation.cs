@@ -248,10 +248,10 @@ namespace SecurityProxyGUI
                 return false;
             }
 
-            // Number has already passed, but a digit string beyond int range makes this throw
-            // rather than return false.
-            int val = Convert.ToInt32(item);
-            if (val < 1 || val > 1000)
+            // Number has already passed; a digit string beyond int range fails the parse and
+            // returns false.
+            int val;
+            if (!int.TryParse(item, out val) || val < 1 || val > 1000)
             {
                 return false;
             }
@@ -261,9 +261,10 @@ namespace SecurityProxyGUI
 
         public static bool Subnetmask(string item)
         {
-            // Accepts prefix lengths 0 to 32; a very long digit string throws from
-            // Convert.ToInt32.
-            if (!Number(item) || Convert.ToInt32(item) > 32 || Convert.ToInt32(item) < 0)
+            // Accepts prefix lengths 0 to 32; a very long digit string fails the parse and
+            // returns false.
+            int prefix;
+            if (!Number(item) || !int.TryParse(item, out prefix) || prefix > 32 || prefix < 0)
             {
                 return false;
             }

@@ -152,10 +152,10 @@ namespace SecurityProxyGUI
                 i.SubItems.Add(CProgram.infoStore.ReadValue(st + "/username"));
                 //Virus ID
                 s = CProgram.infoStore.ReadValue(st + "/virusid");
-                // Only the text before the first dash is kept, so "1234-5" becomes "1234". This
-                // call has no catch, so a value without a dash throws and stops the whole list
-                // from loading.
-                i.SubItems.Add(s.Remove(s.IndexOf("-")));
+                // Only the text before the first dash is kept, so "1234-5" becomes "1234". A
+                // value without a dash is kept whole.
+                poss = s.IndexOf("-");
+                i.SubItems.Add(poss < 0 ? s : s.Remove(poss));
                 glist.Items.Add(i);
             }
             // Forces a repaint after the rows are replaced.

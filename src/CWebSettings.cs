@@ -473,7 +473,16 @@ namespace SecurityProxyGUI
         {
             // The panel holds at most one child, so pMyControls.Controls[0] always means the open
             // page. The type checks in AfterSelect and UpdateStatus rely on this.
+            Control[] oldControls = new Control[this.pMyControls.Controls.Count];
+            this.pMyControls.Controls.CopyTo(oldControls, 0);
             this.pMyControls.Controls.Clear();
+            foreach (Control oldControl in oldControls)
+            {
+                if (oldControl != f)
+                {
+                    oldControl.Dispose();
+                }
+            }
             this.pMyControls.Controls.Add(f);
             f.Dock = DockStyle.Fill;
             f.Show();

@@ -22,6 +22,7 @@ namespace SecurityProxyGUI
 		private string itemname;
 		private ItemTypes itemtype;
 		private CfgList_Types itemlisttype;
+		private CfgList_Types deptype = CfgList_Types.NONE;
 		private bool loading = true;
 
 		private List<CfgList> config_list;
@@ -235,8 +236,8 @@ namespace SecurityProxyGUI
 					{
 						// The shown text is cut at the computed index. Entries are reduced to
 						// their name part here.
-						int x = item.Contains("=") ? item.Length : item.LastIndexOf("=");
-						CreateNewItem(item.Substring(0, x), "", "");
+						int x = item.Contains("=") ? item.LastIndexOf("=") : item.Length;
+						CreateNewItem(item.Substring(0, x) + "=", "", "");
 					}
 					else if (itemlisttype == CfgList_Types.CONTENTTYPELIST)
 					{
@@ -490,6 +491,7 @@ namespace SecurityProxyGUI
 					}
 					else if (itemtype == ItemTypes.ListsList)
 					{
+						deptype = getType(false, li.SubItems[2].Control.Text);
 						if (GetDependencies(item))
 						{
 							cantdelete_item += ", " + item;
@@ -721,9 +723,9 @@ namespace SecurityProxyGUI
 					}
 				}
 
-				// Adding allows no match at all. Editing reports a duplicate only when more than
-				// one other item matches.
-				if ((!add && items > 1) ||
+				// Adding allows no match at all. Editing reports a duplicate when any other item
+				// matches.
+				if ((!add && items > 0) ||
 					(add && items > 0))
 				{
 					MessageBox.Show(CLanguage.Get(proxyText.m_err_doubleitem), CProgram.productName,
@@ -992,7 +994,7 @@ namespace SecurityProxyGUI
 				{
 					CfgPermission p = CProgram.newconfig.GET_Permission(ref error, pf.name);
 
-					if (getType(false, "") == CfgList_Types.BROWSERLIST)
+					if (deptype == CfgList_Types.BROWSERLIST)
 					{
 						// Browser lists are checked only against browserlist references. Other
 						// list types are checked against URL, file and content type entries. These

@@ -938,11 +938,15 @@ namespace SecurityProxyGUI
                 this.cmbIf.Text = CLanguage.Get(proxyText.ws_nw_if_ipadd);
                 this.iacIfIPs.MyText = newitem.net;
             }
-            // An empty router leaves the field as it is, so it may still show the value of the
-            // rule shown before.
+            // An empty router clears the field, so it does not show the value of the rule shown
+            // before.
             if (!String.IsNullOrEmpty(newitem.router))
             {
                 this.cRouterIp.MyText = newitem.router;
+            }
+            else
+            {
+                this.cRouterIp.MyText = "";
             }
 
 

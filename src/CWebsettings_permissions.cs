@@ -395,7 +395,7 @@ namespace SecurityProxyGUI
             //if this is set to false, it canny be changed to true ---no idea why.
             tbxItem.ReadOnly = false;
 
-            btnAdd.Enabled = true;
+            btnAdd.Enabled = btnFilterCat.Enabled = true;
             tbxItem.Text = "";
             switch (cmbType.SelectedIndex)
             {
@@ -716,6 +716,7 @@ namespace SecurityProxyGUI
             if (glist.SelectedItems.Count != 1)
             {
                 btnChange.Enabled = false;
+                btnPriorityUp.Enabled = btnPriorityDown.Enabled = false;
                 return;
             }
             btnChange.Enabled = true;
@@ -757,6 +758,7 @@ namespace SecurityProxyGUI
         private void cmsws_ps_Opening(object sender, CancelEventArgs e)
         {
             glist.SelectItemViaCoords();
+            endis_ControlClick();
             cmpdown.Enabled = btnPriorityDown.Enabled;
             cmpup.Enabled = btnPriorityUp.Enabled;
 
@@ -962,7 +964,7 @@ namespace SecurityProxyGUI
             else if (i == INDEX_URLCATS ||
                     i == INDEX_COUNTRYCODE ||
                     i == INDEX_CONTINENTCODE)
-                item.item = CheckUrlFilterCats(tbxItem.Text);
+                item.item = i == INDEX_URLCATS ? CheckUrlFilterCats(tbxItem.Text) : tbxItem.Text;
             else
                 item.item = "";
             item.browserlist = browserlist;

@@ -44,7 +44,8 @@ namespace SecurityProxyGUI
 
 		private void CYourNetwork_Validated( object sender, EventArgs e )
 		{
-			setConfig();
+			if( tvyn.SelectedNode != tvyn.Nodes[NODE_CUSTOM] )
+				setConfig();
 		}
 
 		private void setText()

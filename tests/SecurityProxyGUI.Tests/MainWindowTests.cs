@@ -9,8 +9,8 @@ using Xunit;
 namespace SecurityProxyGUI.Tests
 {
     /// <summary>
-    /// The mail and WCCP pages and the main window's File menu in demo mode, as the user works
-    /// them.
+    /// The mail, WCCP, logging and user pages and the main window's File menu in demo mode, as the user
+    /// works them.
     /// </summary>
     public class MainWindowTests
     {
@@ -35,6 +35,66 @@ namespace SecurityProxyGUI.Tests
             CMailsettings_ss_ass_s_rules shown = new CMailsettings_ss_ass_s_rules("default");
             shown.loadScreen();
             Assert.Equal(CLanguage.Get(proxyText.ms_s_spam_pspam), UserActions.Find<GlacialList>(shown, "glist").Items[0].SubItems[2].Control.Text);
+        }
+
+        [Fact]
+        public void AnAttachmentDeletedFromTheAllowedListCanBeMovedBackFromTheBlockedList()
+        {
+            CMailsettings_ss_ass_attachmentfilter filter = new CMailsettings_ss_ass_attachmentfilter("default");
+            filter.loadScreen();
+            TextBox item = UserActions.Find<TextBox>(filter, "tbxItem");
+            GlacialList allowed = UserActions.Find<GlacialList>(filter, "glist_wl");
+            GlacialList blocked = UserActions.Find<GlacialList>(filter, "glist_bl");
+            item.Text = "report.pdf";
+            UserActions.Click(filter, "badd_Click");
+            allowed.Items.Cast<GLItem>().Single(row => row.Text == "report.pdf").Selected = true;
+            Assert.Equal(1, UserActions.Answer(() => UserActions.Click(filter, "cmdelete_wl_Click"), UserActions.Press(DialogResult.Yes)));
+
+            UserActions.Find<ComboBox>(filter, "cmbItem").SelectedIndex = 1;
+            item.Text = "report.pdf";
+            UserActions.Click(filter, "badd_Click");
+            blocked.Items.Cast<GLItem>().Single(row => row.Text == "report.pdf").Selected = true;
+            UserActions.Click(filter, "btnshiftleft_Click");
+            UserActions.Click(filter, "CMailsettings_ss_ass_attachmentfilter_Validated");
+
+            string wrong = "";
+            CConfigFile_Validated.CfgAttachmentfilter stored = CProgram.newconfig.GET_Attachmentfilter(ref wrong, "default");
+            Assert.Contains("report.pdf", stored.whitelist);
+            Assert.DoesNotContain("report.pdf", stored.blacklist);
+        }
+
+        [Fact]
+        public void LogSettingsAreKeptWhenAnotherLogTypeIsChosen()
+        {
+            CProgram.newconfig.ChangeValue("100M", "LOG/LOG_PROXY/MAXSIZE");
+            CProgram.newconfig.ChangeValue("50M", "LOG/LOG_PROXY/MAXDIRSIZE");
+            CLogging logging = new CLogging();
+            logging.loadScreen();
+            UserActions.Find<NumericUpDown>(logging, "numUDMaxsize").Value = 20;
+
+            // A stored file size above the folder size is shown with a warning.
+            Assert.Equal(1, UserActions.Answer(() => UserActions.Find<ComboBox>(logging, "cmbLogtype").SelectedIndex = 1, UserActions.Press(DialogResult.OK)));
+            Assert.Equal(50, UserActions.Find<NumericUpDown>(logging, "numUDDirMaxsize").Value);
+
+            string wrong = "";
+            bool sizeWrong = false;
+            Assert.Equal(20, CProgram.newconfig.GET_Logging(ref wrong, "LOG_GLOBAL", ref sizeWrong).maxsize);
+        }
+
+        [Fact]
+        public void AUserIsNotRenamedToTheNameOfAnother()
+        {
+            foreach (string name in new[] { "anna", "bob" })
+                CProgram.newconfig.SET_User(new CConfigFile_Validated.CfgUser { name = name, read = true, pwd = "", IPs = new List<string> { "0.0.0.0/0" } }, true, false, "");
+            CUserManagement page = new CUserManagement();
+            page.CreateControl();
+            TreeView tree = UserActions.Find<TreeView>(page, "tvUsers");
+            tree.SelectedNode = tree.Nodes[2].Nodes.Cast<TreeNode>().Single(node => node.Text == "anna");
+            UserActions.Find<ComboBox>(page, "cmbName").Text = "BOB";
+
+            Assert.Equal(1, UserActions.Answer(() => tree.SelectedNode = tree.Nodes[0], UserActions.Press(DialogResult.OK)));
+            string wrong = "";
+            Assert.Equal(new[] { "anna", "bob" }, CProgram.newconfig.GET_UserList(ref wrong).Where(user => !user.persistant).Select(user => user.name).OrderBy(name => name));
         }
 
         [Fact]

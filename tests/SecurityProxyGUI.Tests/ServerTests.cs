@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using GlacialComponents.Controls;
 using Xunit;
 
 namespace SecurityProxyGUI.Tests
@@ -44,6 +49,14 @@ namespace SecurityProxyGUI.Tests
         {
             CProgram.server = "127.0.0.1:1";
             Assert.Equal(CLanguage.Get(proxyText.m_load_connecterror), LogIn());
+
+            // A server that closes before its greeting.
+            TcpListener closing = new TcpListener(IPAddress.Loopback, 0);
+            closing.Start();
+            closing.BeginAcceptTcpClient(accepted => closing.EndAcceptTcpClient(accepted).Close(), null);
+            CProgram.server = "127.0.0.1:" + ((IPEndPoint)closing.LocalEndpoint).Port;
+            Assert.Equal(CLanguage.Get(proxyText.m_load_connecterror), LogIn());
+            closing.Stop();
         }
 
         [Fact]
@@ -107,6 +120,34 @@ namespace SecurityProxyGUI.Tests
 
             Assert.NotEqual(before, CProgram.InfoStoreCount);
             Assert.NotEqual("2026-01-01 00:00:00", CProgram.infoStore.ReadValue("update/lastupdate"));
+
+            // The keep-alive goes on after the configuration is read again.
+            using (CProgram.mainform = new CMainForm())
+            {
+                CProgram.mainform.timerNop.Start();
+                Assert.True(CProgram.newconfig.readConfigFile());
+                Assert.True(CProgram.mainform.timerNop.Enabled);
+                CProgram.mainform.timerNop.Stop();
+            }
+        }
+
+        [Fact]
+        public void TheRootAccountStaysWhenItsRowIsDeletedWithTheDeleteKey()
+        {
+            Assert.Null(LogIn());
+            CProgram.mainform = new CMainForm();
+            CGlobalUsers users = new CGlobalUsers();
+            users.loadScreen();
+            GlacialList list = UserActions.Find<GlacialList>(users, "glist");
+            list.Items.Cast<GLItem>().Single(row => row.Text == "root").Selected = true;
+
+            Assert.Equal(0, UserActions.Answer(() => users.GetType().GetMethod("glist_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(users, new object[] { list, new KeyEventArgs(Keys.Delete) }), UserActions.Press(DialogResult.Yes), UserActions.Press(DialogResult.Yes)));
+
+            List<string> names = new List<string>();
+            CProgram.remotemanager.Passwd_List(ref names);
+            Assert.Contains("root", names);
+            Assert.Contains(list.Items.Cast<GLItem>(), row => row.Text == "root");
         }
     }
 }

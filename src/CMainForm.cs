@@ -835,7 +835,7 @@ namespace SecurityProxyGUI
 				}
                 else if (dr == DialogResult.Yes)        // write config without restart server
                 {
-					Save(false); // Ticket#794
+					Save(false);
 				}
 				else if (dr == DialogResult.Cancel)    // don't close!
 				{
@@ -1590,7 +1590,7 @@ namespace SecurityProxyGUI
 
 		public void saveConfigNow()
 		{
-			bool b = Save(false); // Ticket#794
+			Save(false);
 		}
 
 		private void bReporting_Click(object sender, EventArgs e)

@@ -153,11 +153,7 @@ namespace SecurityProxyGUI
 				this.lblName.Location = new System.Drawing.Point( lblName.Location.X, pos );
 				this.tbxName.Location = new System.Drawing.Point( tbxName.Location.X, pos - 3 );
 				this.btnYN.Location = new System.Drawing.Point( btnYN.Location.X, pos + tbxName.Size.Height + BORDERSPACE );
-				Label l = lblName;
-				TextBox t = tbxName;
-				Button b = btnYN;
-				AnchorStyles a = AnchorStyles.None;
-				b.Anchor = t.Anchor = l.Anchor = a;
+				btnYN.Anchor = tbxName.Anchor = lblName.Anchor = AnchorStyles.None;
 				this.tbxName.Focus();
 				// Clears the loaded group so later name checks compare against an empty name
 				// rather than the previously selected group.
@@ -171,10 +167,7 @@ namespace SecurityProxyGUI
 				this.lblName.Location = new System.Drawing.Point( lblName.Location.X, HOCH );
 				this.tbxName.Location = new System.Drawing.Point( tbxName.Location.X, HOCH - 3 );
 				this.btnYN.Location = new System.Drawing.Point( btnYN.Location.X, this.Size.Height - btnYN.Size.Height - 20 );
-				Label l = lblName;
-				TextBox t = tbxName;
-				AnchorStyles a = AnchorStyles.Top;
-				t.Anchor = l.Anchor = a;
+				tbxName.Anchor = lblName.Anchor = AnchorStyles.Top;
 				this.btnYN.Anchor = AnchorStyles.Bottom;
 				btnYN.Text = CLanguage.Get( proxyText.yn_deletegroup );
 				getConfig();

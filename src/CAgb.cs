@@ -53,9 +53,8 @@ namespace SecurityProxyGUI {
         }
 
         void CAgb_KeyPress(object sender, KeyPressEventArgs e) {
-            // 27 is the Escape key; KeyPreview lets the form see it even when the text box has
-            // focus.
-            if (e.KeyChar == 27) { // ist Escape gedr√ºckt worden ?
+            // KeyPreview lets the form see Escape even when the text box has focus.
+            if (e.KeyChar == (char)Keys.Escape) {
                 this.Close();
             }
         }

@@ -372,7 +372,7 @@ namespace SecurityProxyGUI
         private void iacMember_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter in the address field acts as a click on Add.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Return)
                 badd_Click(this, new EventArgs());
         }
 

@@ -316,14 +316,14 @@ namespace SecurityProxyGUI
 
     private void CLogin_KeyPress(object sender, KeyPressEventArgs e)
     {
-      // Enter (13) runs the same login as the OK button.
-      if (e.KeyChar == 13)
+      // Enter runs the same login as the OK button.
+      if (e.KeyChar == (char)Keys.Return)
       {
         bok_Click(sender, e);
       }
 
-      // Escape (27) closes this form.
-      if (e.KeyChar == 27)
+      // Escape closes this form.
+      if (e.KeyChar == (char)Keys.Escape)
       {
         Close();
       }

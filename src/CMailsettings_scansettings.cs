@@ -387,9 +387,9 @@ namespace SecurityProxyGUI
         /// </summary>
         private void tbnew_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter (character 13) adds the entry only if the Add button is enabled, so empty
-            // input is never submitted.
-            if(e.KeyChar == 13 && btnAdd.Enabled) badd_Click(this, new EventArgs());
+            // Enter adds the entry only if the Add button is enabled, so empty input is never
+            // submitted.
+            if(e.KeyChar == (char)Keys.Return && btnAdd.Enabled) badd_Click(this, new EventArgs());
         }
 
         /// <summary>

@@ -367,8 +367,8 @@ namespace SecurityProxyGUI
 
         private void tb_KeyDown_wl(object sender, KeyEventArgs e)
         {
-            // 46 is the Delete key value. It opens the same delete prompt as the context menu.
-            if (e.KeyValue == 46)
+            // The Delete key opens the same delete prompt as the context menu.
+            if (e.KeyCode == Keys.Delete)
             {
                 cmdelete_wl_Click(this, new EventArgs());
             }
@@ -379,7 +379,7 @@ namespace SecurityProxyGUI
         }
         private void tb_KeyDown_bl(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 46)
+            if (e.KeyCode == Keys.Delete)
             {
                 cmdelete_bl_Click(this, new EventArgs());
             }
@@ -515,7 +515,7 @@ namespace SecurityProxyGUI
         {
             // Enter adds the item, but only when the Add button is enabled, that is when the text
             // is not blank.
-            if (e.KeyChar == (char)13 && btnAdd.Enabled)
+            if (e.KeyChar == (char)Keys.Return && btnAdd.Enabled)
                 badd_Click(this, new EventArgs());
         }
         private void CMailsettings_ss_ass_attachmentfilter_Resize(object sender, EventArgs e)

@@ -513,15 +513,14 @@ namespace SecurityProxyGUI
 
         private void tbuser_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Return)
                 bremotemanager_Click(this, new EventArgs());
         }
 
         private void tbName_KeyDown(object sender, KeyEventArgs e)
         {
             //only to new users
-            if (e.KeyValue == 13 && ValidateName() && tvUsers.SelectedNode == NODE_CUSTOM)
+            if (e.KeyCode == Keys.Return && ValidateName() && tvUsers.SelectedNode == NODE_CUSTOM)
                 bremotemanager_Click(this, new EventArgs());
         }
 

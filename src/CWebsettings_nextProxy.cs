@@ -292,9 +292,8 @@ namespace SecurityProxyGUI
 		// Taste in Textbox gedrückt
 		private void tb_KeyDown ( object sender, KeyEventArgs e )
 		{
-			// Key value 46 is the Delete key. It asks for confirmation before the selected entries
-			// are deleted.
-			if (e.KeyValue == 46) // Entf
+			// The Delete key asks for confirmation before the selected entries are deleted.
+			if (e.KeyCode == Keys.Delete)
 			{
 				cmdelete_Click(this, new EventArgs());
 			}

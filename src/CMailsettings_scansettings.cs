@@ -227,7 +227,7 @@ namespace SecurityProxyGUI
         private void cmchange_Click(object sender, EventArgs e)
         {
             // Die zur zeit ausgewählten Datensätze werden in der Reihenfolge ihrer Auswahl geändert
-            CTextControl item = (CTextControl)(object)((GLItem)glist.SelectedItems[0]).SubItems[0].Control;
+            CTextControl item = (CTextControl)((GLItem)glist.SelectedItems[0]).SubItems[0].Control;
             item.DoEdit();
         }
 
@@ -265,7 +265,7 @@ namespace SecurityProxyGUI
                     continue;
                 }
 
-                string itemtext = ( (CTextControl) (object) litem.SubItems[0].Control).Text;
+                string itemtext = ( (CTextControl) litem.SubItems[0].Control).Text;
         // Änderungen in die Datei schreiben
                 CProgram.newconfig.DELETE_ScansettingList(itemtext);
                 parent.DeleteScansetting(itemtext);
@@ -306,7 +306,7 @@ namespace SecurityProxyGUI
             // F2 renames only with exactly one entry selected.
             if(e.KeyCode == Keys.F2 && glist.SelectedItems.Count == 1)
             {
-                CTextControl item = (CTextControl)(object)((GLItem)glist.SelectedItems[0]).SubItems[0].Control;
+                CTextControl item = (CTextControl)((GLItem)glist.SelectedItems[0]).SubItems[0].Control;
                 item.DoEdit();
                 return;
             }
@@ -327,7 +327,7 @@ namespace SecurityProxyGUI
                 if(tb.Parent is CTextControl)
                 {
                     //Dann Abbruch!
-                    CTextControl tc = (CTextControl) (object) tb.Parent;
+                    CTextControl tc = (CTextControl) tb.Parent;
                     // Wenn ein Doppelklick gemacht würde, würde CTextControl vor seiner eigenen instanz aufgerufen werden (also erst die alte Instanz auslesen und dann direkt wieder löschen)
                     glist.Items.ClearSelection();
                     // Reselecting the edited row keeps the focus on the same instance while the
@@ -352,7 +352,7 @@ namespace SecurityProxyGUI
             // CTextControl muss auch Bescheid wissen, dass hier (wie auch immer) die Validation dazwischen hackte
             if(tb.Parent is CTextControl)
             {
-                ((CTextControl)(object)tb.Parent).EndEdit(true);
+                ((CTextControl)tb.Parent).EndEdit(true);
             }
         }
 
@@ -410,7 +410,7 @@ namespace SecurityProxyGUI
             int index = glist.SelectItemViaCoords();
             // Remembers the old name only when the row under the mouse is already selected, so a
             // rename from the menu changes that entry.
-            if(index != -1 && glist.Items[index].Selected) olditem = ((CTextControl)(object)((GLItem)glist.Items[index]).SubItems[0].Control).Text;
+            if(index != -1 && glist.Items[index].Selected) olditem = ((CTextControl)((GLItem)glist.Items[index]).SubItems[0].Control).Text;
             // Change and Open act on one entry only, so they are enabled just for a single
             // selection; Delete works on any non-empty selection.
             cmchange.Enabled = cmopenpage.Enabled = glist.SelectedItems.Count == 1;

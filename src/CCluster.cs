@@ -84,7 +84,7 @@ namespace SecurityProxyGUI
         {
             // Minimum is set before Value is assigned so that a stored limit of 0 is raised to
             // the minimum rather than shown.
-            numUDMaxUnreachable.Minimum = 1;
+            numUDMaxUnreachable.Minimum = CConfigFile_Validated.CLUSTER_MIN;
 
             string errorText = "";
 

@@ -3582,17 +3582,17 @@ namespace SecurityProxyGUI {
 
             // Out-of-range values fall back to the defaults: minlastseen 6..600 (default 20),
             // timeout 3600..43200 (default 21600), whitelist TTL 0..15724800 (default 604800).
-            if (g.minlastseen < 6 || g.minlastseen > GREYLIST_MINLASTSEEN_MAX)
+            if (g.minlastseen < GREYLIST_MINLASTSEEN_MIN || g.minlastseen > GREYLIST_MINLASTSEEN_MAX)
                 g.minlastseen = DEFAULT_MINLASTSEEN;
 
             g.timeout = ReadValueInt(sec + "/TIMEOUT", DEFAULT_TIMEOUT);
             
-            if (g.timeout < 3600 || g.timeout > GREYLIST_TIMEOUT_MAX)
+            if (g.timeout < GREYLIST_TIMEOUT_MIN || g.timeout > GREYLIST_TIMEOUT_MAX)
                 g.timeout = DEFAULT_TIMEOUT;
 
             g.ttlwhitelist = ReadValueInt(sec + "/TTLWHITELIST", 0);
 
-            if (g.ttlwhitelist < 0 || g.ttlwhitelist > GREYLIST_TTLWHITELIST_MAX)
+            if (g.ttlwhitelist < GREYLIST_TTLWHITELIST_MIN || g.ttlwhitelist > GREYLIST_TTLWHITELIST_MAX)
                 g.ttlwhitelist = DEFAULT_TTLWHITELIST;
 
             return g;

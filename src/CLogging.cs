@@ -98,7 +98,7 @@ namespace SecurityProxyGUI
 				int otherint = CConvert.ConvertSize(numUD.Value + "M");
 
 				if (maxsize_int == -1) throw new Exception();
-				if (maxsize_int > 999999999)
+				if (maxsize_int > CConfigFile_Validated.LOGGING_MAX)
 				{
 					checktb.Focus();
 					MessageBox.Show(CLanguage.Get(proxyText.m_err_tobignumber), CProgram.productName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -201,11 +201,11 @@ namespace SecurityProxyGUI
 		private void getConfig()
 		{
 			// Standard (for Log size)
-			numUDDirMaxsize.Minimum = numUDMaxsize.Minimum = 1;
+			numUDDirMaxsize.Minimum = numUDMaxsize.Minimum = CConfigFile_Validated.LOGGING_MIN;
 			// Bounds go back to the full 1..999999999 range before new values are assigned. The
 			// previous log type's coupled limits could otherwise make the Value assignments below
 			// throw ArgumentOutOfRangeException.
-			numUDDirMaxsize.Maximum = numUDMaxsize.Maximum = 999999999;
+			numUDDirMaxsize.Maximum = numUDMaxsize.Maximum = CConfigFile_Validated.LOGGING_MAX;
 
 			string errtext = "";
 			bool checkOk = false;

@@ -148,8 +148,8 @@ namespace SecurityProxyGUI
             string erg = ""; 
             // The range is set before Value is assigned, because NumericUpDown throws for a value
             // outside Minimum and Maximum.
-            numUDBindPort.Minimum = 0;
-            numUDBindPort.Maximum = 65535;
+            numUDBindPort.Minimum = CConfigFile_Validated.PORT_MIN;
+            numUDBindPort.Maximum = CConfigFile_Validated.PORT_MAX;
             switch (prot)
             {
                 case SMTP_T: config = CProgram.newconfig.GET_TSMTP(ref erg); break;

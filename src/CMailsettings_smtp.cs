@@ -123,10 +123,10 @@ namespace SecurityProxyGUI
             // lies outside Minimum..Maximum. Connection limits allow 1..10000 and the port
             // 0..65535. The banner delay keeps its designer range of 0..60 unless a larger
             // stored value widens the maximum.
-            numUDPort.Minimum = 0;
-            numUDPort.Maximum = 65535;
-            numUDSendMaxconn.Minimum = numUDListenMaxconn.Minimum = 1;
-            numUDSendMaxconn.Maximum = numUDListenMaxconn.Maximum = 10000;
+            numUDPort.Minimum = CConfigFile_Validated.PORT_MIN;
+            numUDPort.Maximum = CConfigFile_Validated.PORT_MAX;
+            numUDSendMaxconn.Minimum = numUDListenMaxconn.Minimum = CConfigFile_Validated.SMTP_MAXCONNS_MIN;
+            numUDSendMaxconn.Maximum = numUDListenMaxconn.Maximum = CConfigFile_Validated.SMTP_MAXCONNS_MAX;
 
             String text = "";
             // GET_SMTP puts a description of rejected config entries into text. An empty string

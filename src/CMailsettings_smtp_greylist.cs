@@ -107,14 +107,14 @@ namespace SecurityProxyGUI
             // Ranges are set before the values are assigned, because assigning a value outside
             // Minimum..Maximum throws ArgumentOutOfRangeException. The delay runs from 6 to 600 s,
             // and the timeout from 3600 to 43200 s (1 h to 12 h).
-            numudminlastseen.Minimum = 6;
-            numudminlastseen.Maximum = 600;
-            numudtimeout.Minimum = 3600;
-            numudtimeout.Maximum = 43200;
-            numudTtlwhitelist.Minimum = 0;
+            numudminlastseen.Minimum = CConfigFile_Validated.GREYLIST_MINLASTSEEN_MIN;
+            numudminlastseen.Maximum = CConfigFile_Validated.GREYLIST_MINLASTSEEN_MAX;
+            numudtimeout.Minimum = CConfigFile_Validated.GREYLIST_TIMEOUT_MIN;
+            numudtimeout.Maximum = CConfigFile_Validated.GREYLIST_TIMEOUT_MAX;
+            numudTtlwhitelist.Minimum = CConfigFile_Validated.GREYLIST_TTLWHITELIST_MIN;
             // 15724800 s is 182 days. This replaces the smaller maximum set in the designer, so it
             // must stay ahead of the assignment of ttlwhitelist.
-            numudTtlwhitelist.Maximum = 15724800;
+            numudTtlwhitelist.Maximum = CConfigFile_Validated.GREYLIST_TTLWHITELIST_MAX;
 
             config = CProgram.newconfig.GET_SMTPGreylist(ref erroritems);
             string type;

@@ -177,8 +177,8 @@ namespace SecurityProxyGUI
         private void getConfig()
         {
             // Limits the port to the 16-bit range 0..65535 before the stored value is assigned.
-            this.numUDPort.Minimum = 0;
-            this.numUDPort.Maximum = 65535;
+            this.numUDPort.Minimum = CConfigFile_Validated.PORT_MIN;
+            this.numUDPort.Maximum = CConfigFile_Validated.PORT_MAX;
             String faults = "";
             // GET_FTP collects problems in the stored configuration as text in faults; an empty
             // string means none.

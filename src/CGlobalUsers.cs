@@ -173,22 +173,22 @@ namespace SecurityProxyGUI
 				return;
 
 			
-			string nix = "";
-			List<CConfigFile_Validated.CfgUser_List> allusers = CProgram.newconfig.GET_UserList(ref nix);
-			foreach(CConfigFile_Validated.CfgUser_List igi in allusers)
+			string error = "";
+			List<CConfigFile_Validated.CfgUser_List> allusers = CProgram.newconfig.GET_UserList(ref error);
+			foreach(CConfigFile_Validated.CfgUser_List entry in allusers)
 			{
 				// Config names are lowercased before matching, so a config entry is found only if
 				// the list row holds its lowercase form. Each match gets its own prompt, and
 				// answering No stops the whole delete before any password is removed.
-				if (temp.Contains(igi.name.ToLower()))
+				if (temp.Contains(entry.name.ToLower()))
 				{
-					message = CLanguage.Get(proxyText.m_pw_delusererr).Replace("%u", igi.name);
+					message = CLanguage.Get(proxyText.m_pw_delusererr).Replace("%u", entry.name);
 					
 					if (MessageBox.Show(message, CProgram.productName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 						return;
 					// The config entry is removed before the remote call below. A later remote
 					// failure leaves the config entry gone but the row still listed.
-					CProgram.newconfig.DELETE_User(igi.name);
+					CProgram.newconfig.DELETE_User(entry.name);
 				}
 			}
 

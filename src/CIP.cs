@@ -536,15 +536,15 @@ namespace SecurityProxyGUI
             //validiere die eigene Figur
             try
             {
-                int doo = 0;
+                int bit = 0;
                 byte[] tmp2 = new byte[4];
                 for (int k = 0; k < 4; k++)
                 {
                     for (int j = 0; j < 8; j++)
                     {
-                        doo++;
+                        bit++;
                         //ist die subnetmaske außerhalb des Netzes?
-                        if (doo > subnetmask)
+                        if (bit > subnetmask)
                         {
                             //wenn ja wird überprüft, ob dort 0 steht
                             if ((ipa[k][j] | subneta[k][j]) == 1)

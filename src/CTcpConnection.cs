@@ -214,7 +214,7 @@ namespace SecurityProxyGUI
         {
             try
             {
-                int doo = 0;
+                int received = 0;
                 int end = 0;
                 int buf_size = 4096;
                 byte[] temp_buffer = new byte[buf_size];
@@ -222,9 +222,9 @@ namespace SecurityProxyGUI
                 do
                 {
                     end = buf_size;
-                    if (doo + buf_size > completesize)
+                    if (received + buf_size > completesize)
                     {
-                        end = completesize - doo;
+                        end = completesize - received;
                     }
                     int my_read = BR.Read(temp_buffer, 0, end);
                     if (my_read <= 0)
@@ -233,8 +233,8 @@ namespace SecurityProxyGUI
                         return false;
                     }
                     w.Write(temp_buffer, 0, my_read);
-                    doo = doo + my_read;
-                } while (doo < completesize);
+                    received = received + my_read;
+                } while (received < completesize);
                 w.Close();
             }
             catch

@@ -283,8 +283,6 @@ namespace SecurityProxyGUI
                 if (ValidateInput(tbxItem.Text, true, true))
                 {
                     CreateNewItem(tbxItem.Text, true);
-                    // config.whitelist is updated at once as well, so it stays in step with the grid.
-                    config.whitelist.Add(tbxItem.Text);
                 }
                 else
                 {
@@ -297,7 +295,6 @@ namespace SecurityProxyGUI
                 if (ValidateInput(tbxItem.Text, false, true))
                 {
                     CreateNewItem(tbxItem.Text, false);
-                    config.blacklist.Add(tbxItem.Text);
                 }
                 else
                 {
@@ -635,14 +632,7 @@ namespace SecurityProxyGUI
             foreach (string item in glist_bl.ListAllSelectedItems())
             {
                 if (!glist_wl.ListAllItems().Contains(item))
-                {
                     CreateNewItem(item, true);
-                    config.whitelist.Add(item);
-                }
-
-
-                config.blacklist.Remove(item);
-                                  
             }
             // Rows are removed only after the loop, so ListAllSelectedItems is read once against
             // an unchanged selection.
@@ -664,11 +654,7 @@ namespace SecurityProxyGUI
             foreach (string item in glist_wl.ListAllSelectedItems())
             {
                 if (!glist_bl.ListAllItems().Contains(item))
-                {
                     CreateNewItem(item, false);
-                    config.blacklist.Add(item);
-                }
-                config.whitelist.Remove(item);
             }
             glist_wl.RemoveAllSelected();
             glist_wl.Items.ClearSelection();

@@ -23,7 +23,6 @@ namespace SecurityProxyGUI
 		private MyNumericUpDown numUDDirMaxsize;
 		private System.Windows.Forms.CheckBox cbxSplitDay;
 		private bool loading = true;
-		private int configLogtype = -1;
 
 		public CLogging()
 		{
@@ -226,7 +225,6 @@ namespace SecurityProxyGUI
 					break;
 			}
 			config = CProgram.newconfig.GET_Logging(ref errtext, which, ref checkOk);
-			configLogtype = this.cmbLogtype.SelectedIndex;
             // Splits at the last separator, checking '/' before '\'. Example: "C:\logs\proxy"
             // gives "C:\logs" and "\proxy". A path with no separator gives the whole path and "".
             string[] parts = PartPath(config.path);
@@ -284,7 +282,7 @@ namespace SecurityProxyGUI
 
 			// Only the debug log carries the enable flag, so other types leave config.enable
 			// untouched.
-			if (configLogtype == 3)
+			if (config.logtype == CConfigFile_Validated.LOG_DEBUG)
 			{
 				config.enable = cbxDbgLogfileendis.Checked;
 			}

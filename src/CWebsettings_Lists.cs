@@ -22,7 +22,6 @@ namespace SecurityProxyGUI
 		private string itemname;
 		private ItemTypes itemtype;
 		private CfgList_Types itemlisttype;
-		private CfgList_Types deptype = CfgList_Types.NONE;
 		private bool loading = true;
 
 		private List<CfgList> config_list;
@@ -476,7 +475,7 @@ namespace SecurityProxyGUI
 					item = ((CTextControl)li.SubItems[getItemTextIndex()].Control).Text;
 					if (itemtype == ItemTypes.PermissionList)
 					{
-						if (GetDependencies(item))
+						if (GetDependencies(item, CfgList_Types.NONE))
 						{
 							cantdelete_item += ", " + item;
 							// Indexes are collected and deselected only after the loop, so the
@@ -491,15 +490,14 @@ namespace SecurityProxyGUI
 					}
 					else if (itemtype == ItemTypes.ListsList)
 					{
-						deptype = getType(false, li.SubItems[2].Control.Text);
-						if (GetDependencies(item))
+						typ = getType(false, li.SubItems[2].Control.Text);
+						if (GetDependencies(item, typ))
 						{
 							cantdelete_item += ", " + item;
 							cantdelete.Add(glist.Items.FindItemIndex(li));
 						}
 						else
 						{
-							typ = getType(false, li.SubItems[2].Control.Text);
 							parent.deleteNode(item, (int)typ + 20);
 							CProgram.newconfig.DELETE_List(item, typ);
 						}
@@ -973,7 +971,7 @@ namespace SecurityProxyGUI
 				((CTextControl)((TextBox)sender).Parent).EndEdit(true);
 		}
 
-		private bool GetDependencies(string item)
+		private bool GetDependencies(string item, CfgList_Types type)
 		{
 			string error = "";
 
@@ -994,7 +992,7 @@ namespace SecurityProxyGUI
 				{
 					CfgPermission p = CProgram.newconfig.GET_Permission(ref error, pf.name);
 
-					if (deptype == CfgList_Types.BROWSERLIST)
+					if (type == CfgList_Types.BROWSERLIST)
 					{
 						// Browser lists are checked only against browserlist references. Other
 						// list types are checked against URL, file and content type entries. These

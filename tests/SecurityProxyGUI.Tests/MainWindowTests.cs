@@ -9,8 +9,8 @@ using Xunit;
 namespace SecurityProxyGUI.Tests
 {
     /// <summary>
-    /// The mail, WCCP, logging and user pages and the main window's File menu in demo mode, as the user
-    /// works them.
+    /// The mail, WCCP, logging and user pages and the main window's File menu in demo mode, as
+    /// the user works them.
     /// </summary>
     public class MainWindowTests
     {

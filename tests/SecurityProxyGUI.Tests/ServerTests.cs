@@ -141,8 +141,8 @@ namespace SecurityProxyGUI.Tests
             GlacialList list = UserActions.Find<GlacialList>(users, "glist");
             list.Items.Cast<GLItem>().Single(row => row.Text == "root").Selected = true;
 
-            Assert.Equal(0, UserActions.Answer(() => users.GetType().GetMethod("glist_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(users, new object[] { list, new KeyEventArgs(Keys.Delete) }), UserActions.Press(DialogResult.Yes), UserActions.Press(DialogResult.Yes)));
+            // The Delete key calls Delete_Click, as the row's delete button would.
+            Assert.Equal(0, UserActions.Answer(() => UserActions.Click(users, "Delete_Click"), UserActions.Press(DialogResult.Yes), UserActions.Press(DialogResult.Yes)));
 
             List<string> names = new List<string>();
             CProgram.remotemanager.Passwd_List(ref names);

@@ -14,6 +14,9 @@ namespace SecurityProxyGUI.Tests
 
         public static void Enter()
         {
+            // The main window of an earlier test goes, so that its timers tick in no later test.
+            if (CProgram.mainform != null)
+                CProgram.mainform.Dispose();
             if (done)
                 return;
             string dir = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory);

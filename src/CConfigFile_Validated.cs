@@ -1395,11 +1395,9 @@ namespace SecurityProxyGUI {
             foreach (var groupNamesPath in templist)
             {
                 var lines = new CfGPriorityGroupList();
-                // The "*" inside this path is part of the lookup string as written, not only the
-                // trailing wildcard.
-                foreach (string groupName in GetVarList("ACCESS/NETWORKS/GROUP_PRIORITY/*" + groupNamesPath + "/*"))
+                foreach (string groupName in GetVarList("ACCESS/NETWORKS/GROUP_PRIORITY/" + groupNamesPath + "/*"))
                 {
-                    lines.Add(groupName, ReadValue("ACCESS/NETWORKS/GROUP_PRIORITY/*" + groupNamesPath + "/" + groupName));
+                    lines.Add(groupName, ReadValue("ACCESS/NETWORKS/GROUP_PRIORITY/" + groupNamesPath + "/" + groupName));
                 }
 
                 // Rebuilds the list in sorted key order. The SortedDictionary already orders its
@@ -1842,18 +1840,18 @@ namespace SecurityProxyGUI {
                 cp.transferlimit = "";
                 return cp;
             }
-            int lnum;
+            long lnum;
 
             // Stored values are bytes, or a number with a k/m/g suffix. The dialog works in MB, so
             // "5242880" becomes 5, "2048k" becomes 2, "3g" becomes 3072 and "10m" stays 10.
-            if (!int.TryParse(lstr, out lnum))
+            if (!long.TryParse(lstr, out lnum))
             {
                 string miulti = lstr.Substring(lstr.Length - 1).ToLower();
                 lstr = lstr.Remove(lstr.Length - 1);
 
                 // An unknown suffix or a non-numeric body leaves transferlimit null while the rest
                 // of cp is returned.
-                if (!"kmg".Contains(miulti) || !int.TryParse(lstr, out lnum))
+                if (!"kmg".Contains(miulti) || !long.TryParse(lstr, out lnum))
                     return cp;
 
                 switch (miulti)
@@ -1903,7 +1901,7 @@ namespace SecurityProxyGUI {
             {
                 // The value is MB from the dialog and is written back as bytes, e.g. 5 becomes
                 // 5242880.
-                int i = Convert.ToInt32(p.transferlimit);
+                long i = Convert.ToInt64(p.transferlimit);
                 i *= 1024 * 1024;
                 ChangeValue(i.ToString(), sec + "/transferlimit");
             }
@@ -3590,7 +3588,7 @@ namespace SecurityProxyGUI {
             if (g.timeout < GREYLIST_TIMEOUT_MIN || g.timeout > GREYLIST_TIMEOUT_MAX)
                 g.timeout = DEFAULT_TIMEOUT;
 
-            g.ttlwhitelist = ReadValueInt(sec + "/TTLWHITELIST", 0);
+            g.ttlwhitelist = ReadValueInt(sec + "/TTLWHITELIST", DEFAULT_TTLWHITELIST);
 
             if (g.ttlwhitelist < GREYLIST_TTLWHITELIST_MIN || g.ttlwhitelist > GREYLIST_TTLWHITELIST_MAX)
                 g.ttlwhitelist = DEFAULT_TTLWHITELIST;
@@ -4346,9 +4344,10 @@ namespace SecurityProxyGUI {
 
             public static HTTPGroups GetHTTPGroup(string g)
             {
-                // Enum.Parse throws on an unknown group name. Names are matched in lower case, so
-                // they must match the enum member names exactly.
-                return (HTTPGroups)Enum.Parse(typeof(HTTPGroups), g.ToLower());
+                // Names are matched in lower case, so they must match the enum member names
+                // exactly; an empty or unknown name reads as all, as GetSMTPGroup does.
+                HTTPGroups group;
+                return Enum.TryParse(g.ToLower(), out group) ? group : HTTPGroups.all;
             }
 
             public static string GetHTTPFlag(HTTPFlag f)

@@ -121,6 +121,10 @@ namespace SecurityProxyGUI
 					port.Text = "";
 					return;
 				}
+				// An address without ":port" leaves the port box empty, so Port falls back to
+				// _currentPort.
+				if (!value.Contains(":"))
+					value += ":";
 				port.Text = value.Substring(value.IndexOf(":") + 1);
 				ip.Text = value.Substring(0, value.IndexOf(":"));
 				try

@@ -364,10 +364,9 @@ namespace SecurityProxyGUI
             loading = false;
             glist.ResumeLayout();
 
-            // The new row is inserted at glist index 0, but the rule is appended to the end of
-            // config, so config and glist rows no longer share indexes until setConfig rebuilds
-            // config from the list.
-            config.Add(rule);
+            // The new row is inserted at glist index 0, and so is its rule in config, so that
+            // config and glist rows keep sharing indexes.
+            config.Insert(0, rule);
 
             //reset
             glist.Items.ClearSelection();
@@ -394,7 +393,7 @@ namespace SecurityProxyGUI
 
         private void tbvalue_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r')
+            if (e.KeyChar == '\r' && btnAdd.Enabled)
             {
                 this.bAdd_Click(this, new EventArgs());
             }
@@ -622,11 +621,13 @@ namespace SecurityProxyGUI
         {
             int index = glist.SelectItemViaCoords();
 
-            // Only the glist row moves; config keeps its old order, and index-based writes such as
-            // config[index] in the change handlers go by glist position, not config position.
+            // The glist row moves and setConfig rebuilds config in the new order, so index-based
+            // writes such as config[index] in the change handlers meet the moved rule.
             glist.SetRule_ChangePrio(index, GlacialComponents.Controls.GlacialList.SetRulePriority.TOP);
 
             SetPriorButtons();
+            setConfig();
+            SetConfigChanged(sender, e);
         }
 
         private void up_Click(object sender, EventArgs e)
@@ -636,6 +637,8 @@ namespace SecurityProxyGUI
             glist.SetRule_ChangePrio(index, GlacialComponents.Controls.GlacialList.SetRulePriority.UP);
 
             SetPriorButtons();
+            setConfig();
+            SetConfigChanged(sender, e);
         }
 
         private void down_Click(object sender, EventArgs e)
@@ -645,6 +648,8 @@ namespace SecurityProxyGUI
             glist.SetRule_ChangePrio(index, GlacialComponents.Controls.GlacialList.SetRulePriority.DOWN);
 
             SetPriorButtons();
+            setConfig();
+            SetConfigChanged(sender, e);
         }
 
         private void alldown_Click(object sender, EventArgs e)
@@ -654,6 +659,8 @@ namespace SecurityProxyGUI
             glist.SetRule_ChangePrio(index, GlacialComponents.Controls.GlacialList.SetRulePriority.BOTTOM);
 
             SetPriorButtons();
+            setConfig();
+            SetConfigChanged(sender, e);
         }
 
         #endregion

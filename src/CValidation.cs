@@ -99,10 +99,12 @@ namespace SecurityProxyGUI
 
         public static bool IP(string input, bool allow0)
         {
-            // Any input containing "/" is accepted without further checks.
+            // An address with a prefix or a dotted mask after "/" is a network, whose address may
+            // end in 0.
             if (input.Contains("/"))
             {
-                return true;
+                string mask = input.Substring(input.IndexOf("/") + 1);
+                return CIP.isValidIP(input.Substring(0, input.IndexOf("/")), true) && (Subnetmask(mask) || CIP.isValidSubnetmask(mask, true));
             }
 
             return CIP.isValidIP(input, allow0);

@@ -147,7 +147,8 @@ namespace SecurityProxyGUI
             // Sort the list of routers by IP address
             config.routers.Sort();
 
-            // Add routers
+            // Add routers in place of those shown before a reload
+            lbRouters.Items.Clear();
             config.routers.ForEach(
                 delegate(String router)
                 {

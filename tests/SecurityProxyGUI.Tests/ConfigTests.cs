@@ -57,7 +57,7 @@ namespace SecurityProxyGUI.Tests
             user.name = "admin";
             user.pwd = "secret";
             user.read = true;
-            user.IPs = new List<string> { "10.0.0.0/8" };
+            user.IPs = new List<string> { "10.0.0.0/8", "abc/24" };
             config.SET_User(user, true, false, "");
 
             string wrong = "";
@@ -68,6 +68,7 @@ namespace SecurityProxyGUI.Tests
             Assert.Equal("", config.GET_UserRights("admin"));
             CConfigFile_Validated.CfgUser back = config.GET_User(ref wrong, "auditor");
             Assert.Equal(new List<string> { "10.0.0.0/8" }, back.IPs);
+            Assert.Equal("\r\nabc/24", wrong);
             Assert.False(back.write);
 
             config.DELETE_User("auditor");
@@ -115,6 +116,24 @@ namespace SecurityProxyGUI.Tests
             Assert.Equal(2, back.Count);
             Assert.Equal("@b.example", back[0].item);
             Assert.Equal("@a.example", back[1].item);
+        }
+
+        [Fact]
+        public void GroupPriorityListsAreReadUnderTheirOwnNames()
+        {
+            CConfigFile_Validated config = Parse("ACCESS {", "    NETWORKS {", "        GROUP_PRIORITY {",
+                "            itstaff {", "                000 = admins", "            }",
+                "            staff {", "                000 = users", "            }", "        }", "    }", "}");
+            string wrong = "";
+            CConfigFile_Validated.CfgKerberos kerberos = config.GET_Kerberos(ref wrong);
+            Assert.Equal(new List<string> { "users" }, new List<string>(kerberos.GroupLists["staff"].Values));
+        }
+
+        [Fact]
+        public void AMissingGreylistWhitelistTimeIsTheDefault()
+        {
+            string wrong = "";
+            Assert.Equal(604800, Parse("SMTP {", "    RECEIVE {", "        GREYLIST {", "        }", "    }", "}").GET_SMTPGreylist(ref wrong).ttlwhitelist);
         }
 
         [Fact]

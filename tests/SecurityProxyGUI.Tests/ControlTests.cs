@@ -186,6 +186,15 @@ namespace SecurityProxyGUI.Tests
         }
 
         [Fact]
+        public void AnAddressWithoutAPortKeepsThePort()
+        {
+            CIpAddressPortControl control = new CIpAddressPortControl("10.0.0.1", 8080);
+            control.IpPort = "10.0.0.2";
+            Assert.Equal("10.0.0.2", control.IP);
+            Assert.Equal(8080, control.Port);
+        }
+
+        [Fact]
         public void TimesBoxGivesTheSelectedValue()
         {
             TimesBox box = new TimesBox();

@@ -38,6 +38,56 @@ namespace SecurityProxyGUI.Tests
         }
 
         [Fact]
+        public void SpamRulesKeepTheirPlaceForTheDuplicateCheck()
+        {
+            using (Form form = new Form { Size = new System.Drawing.Size(800, 600) })
+            {
+                CMailsettings_ss_ass_s_rules rules = new CMailsettings_ss_ass_s_rules("default") { Dock = DockStyle.Fill };
+                form.Controls.Add(rules);
+                form.Show();
+                Application.DoEvents();
+                GlacialList glist = UserActions.Find<GlacialList>(rules, "glist");
+                TextBox value = UserActions.Find<TextBox>(rules, "tbxValue");
+                UserActions.Find<ComboBox>(rules, "cmbField").SelectedItem = "from";
+                // Enter in the empty value box adds nothing while Add is disabled.
+                typeof(CMailsettings_ss_ass_s_rules).GetMethod("tbvalue_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(rules, new object[] { value, new KeyPressEventArgs('\r') });
+                Assert.Equal(0, glist.Items.Count);
+
+                foreach (CConfigFile_Validated.SPAMRule_Result result in new[] { CConfigFile_Validated.SPAMRule_Result.SPAM, CConfigFile_Validated.SPAMRule_Result.PSPAM })
+                {
+                    UserActions.Find<ComboBox>(rules, "cmbField").SelectedItem = "from";
+                    value.Text = "a@spammer.example";
+                    UserActions.Find<ComboBox>(rules, "cmbResult").SelectedIndex = (int)result;
+                    UserActions.Click(rules, "bAdd_Click");
+                }
+                // The mouse on a row's priority buttons, where a click selects the row.
+                Action<int> pointAt = row =>
+                {
+                    System.Drawing.Rectangle cell = glist.Items[row].SubItems[4].Control.RectangleToScreen(glist.Items[row].SubItems[4].Control.ClientRectangle);
+                    Cursor.Position = new System.Drawing.Point(cell.X + 2, cell.Y + cell.Height / 2);
+                };
+                // The first row, changed to "no spam" and then to the other row's result, is refused.
+                Func<int> changeFirstRowTwice = () =>
+                {
+                    pointAt(0);
+                    UserActions.Click(rules, "item_Click");
+                    ComboBox first = (ComboBox)glist.Items[0].SubItems[2].Control;
+                    int other = (int)CConfigFile_Validated.SPAMRule_Result.PSPAM + (int)CConfigFile_Validated.SPAMRule_Result.SPAM - first.SelectedIndex;
+                    return UserActions.Answer(() => { first.SelectedIndex = (int)CConfigFile_Validated.SPAMRule_Result.Regular; first.SelectedIndex = other; }, UserActions.Press(DialogResult.OK));
+                };
+                Assert.Equal(1, changeFirstRowTwice());
+
+                // A move by the priority buttons is a change to save, and the check follows it.
+                CProgram.GUIStatus.needsSave = false;
+                pointAt(1);
+                UserActions.Click(rules, "up_Click");
+                Assert.True(CProgram.GUIStatus.needsSave);
+                Assert.Equal(1, changeFirstRowTwice());
+            }
+        }
+
+        [Fact]
         public void AnAttachmentDeletedFromTheAllowedListCanBeMovedBackFromTheBlockedList()
         {
             CMailsettings_ss_ass_attachmentfilter filter = new CMailsettings_ss_ass_attachmentfilter("default");
@@ -114,6 +164,8 @@ namespace SecurityProxyGUI.Tests
 
             string result = "";
             Assert.Equal(new List<string> { "10.0.0.1" }, CProgram.newconfig.GET_WCCP(ref result).routers);
+            wccp.loadScreen();
+            Assert.Single(UserActions.Find<ListBox>(wccp, "lbRouters").Items);
         }
 
         [Fact]

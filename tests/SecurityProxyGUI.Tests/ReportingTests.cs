@@ -51,6 +51,9 @@ namespace SecurityProxyGUI.Tests
             Assert.Equal(10, report.httpfilter.group.top);
             Assert.Equal(4, report.httpfilter.time.timelast);
             Assert.Equal(new[] { "top" }, config.GET_ReportList().ToArray());
+
+            config.CfgDeleteVar("REPORTS/top/FILTER/GROUP");
+            Assert.Equal(CConfigFile_Validated.ConfigReportData.HTTPGroups.all, config.GET_Report(ref wrong, "top").httpfilter.group.group);
         }
 
         /// <summary>

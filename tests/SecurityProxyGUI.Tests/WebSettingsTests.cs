@@ -101,6 +101,20 @@ namespace SecurityProxyGUI.Tests
         }
 
         [Fact]
+        public void ATransferLimitOfGigabytesIsStoredInBytes()
+        {
+            CProgram.newconfig.ChangeValue("3g", "ACCESS/PERMISSIONS/Staff/transferlimit");
+            CWebsettings_permissions permissions = new CWebsettings_permissions("Staff", websettings);
+            permissions.loadScreen();
+            Assert.Equal("3072", UserActions.Find<TextBox>(permissions, "txtTransferlimit").Text);
+            UserActions.Click(permissions, "CWebsettings_permissions_Validated");
+
+            string wrong = "";
+            Assert.Equal("3221225472", CProgram.newconfig.ReadValue("ACCESS/PERMISSIONS/Staff/transferlimit"));
+            Assert.Equal("3072", CProgram.newconfig.GET_Permission(ref wrong, "Staff").transferlimit);
+        }
+
+        [Fact]
         public void APermissionSetNameIsTakenOnce()
         {
             CWebsettings_Lists sets = new CWebsettings_Lists(2, "", websettings);

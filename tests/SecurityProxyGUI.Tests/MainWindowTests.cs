@@ -73,7 +73,7 @@ namespace SecurityProxyGUI.Tests
                     pointAt(0);
                     UserActions.Click(rules, "item_Click");
                     ComboBox first = (ComboBox)glist.Items[0].SubItems[2].Control;
-                    int other = (int)CConfigFile_Validated.SPAMRule_Result.PSPAM + (int)CConfigFile_Validated.SPAMRule_Result.SPAM - first.SelectedIndex;
+                    int other = ((ComboBox)glist.Items[1].SubItems[2].Control).SelectedIndex;
                     return UserActions.Answer(() => { first.SelectedIndex = (int)CConfigFile_Validated.SPAMRule_Result.Regular; first.SelectedIndex = other; }, UserActions.Press(DialogResult.OK));
                 };
                 Assert.Equal(1, changeFirstRowTwice());

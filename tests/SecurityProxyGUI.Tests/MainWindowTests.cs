@@ -50,8 +50,8 @@ namespace SecurityProxyGUI.Tests
                 TextBox value = UserActions.Find<TextBox>(rules, "tbxValue");
                 UserActions.Find<ComboBox>(rules, "cmbField").SelectedItem = "from";
                 // Enter in the empty value box adds nothing while Add is disabled.
-                typeof(CMailsettings_ss_ass_s_rules).GetMethod("tbvalue_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(rules, new object[] { value, new KeyPressEventArgs('\r') });
+                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(value, new object[] { new KeyPressEventArgs('\r') });
                 Assert.Equal(0, glist.Items.Count);
 
                 foreach (CConfigFile_Validated.SPAMRule_Result result in new[] { CConfigFile_Validated.SPAMRule_Result.SPAM, CConfigFile_Validated.SPAMRule_Result.PSPAM })
